@@ -4,7 +4,6 @@ using System.Windows.Media.Animation;
 using System.Windows.Controls.Primitives;
 using System.Drawing.Imaging;
 using System.Windows.Threading;
-using Cooler;
 using itracker;
 
 namespace itracker

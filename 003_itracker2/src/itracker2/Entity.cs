@@ -48,6 +48,37 @@ namespace itracker2
     }; 
 
     /// <summary>
+    /// PCI vendor id the driver reports for the card's maker (4098).
+    /// </summary>
+    public enum VGA_VENDER : uint
+    {
+        ATI = 0x1002
+    };
+
+    /// <summary>
+    /// Offsets 0 to 4 of one clock level's entries in a profile setting, in VGAClock's field order.
+    /// </summary>
+    public enum VGADefaultProfileElements
+    {
+        ULONG_IDEFAULT_USER_GPUCLOCK,
+        ULONG_IDEFAULT_USER_MEMORYCLOCK,
+        ULONG_IDEFAULT_USER_SHADERCLOCK,
+        ULONG_IDEFAULT_USER_VALTAGE,
+        ULONG_IDEFAULT_USER_MVALTAGE
+    };
+
+    /// <summary>
+    /// Row of the User1 to User4 slots in the per-slot fan tables.
+    /// </summary>
+    public enum UserProfileValue
+    {
+        USER1,
+        USER2,
+        USER3,
+        USER4
+    };
+
+    /// <summary>
     /// Four 3-entry blocks, 12 uints or 48 bytes, in User1 to User4 order.
     /// </summary>
     public struct UserDefine_Fan

@@ -44,7 +44,7 @@ namespace itracker2
             tune1.Visibility = Visibility.Hidden;
             // Input stays disabled while loading and is re-enabled only at the very end. Every
             // early return leaves it disabled.
-            this.fnEnableMultiLevel(false);
+            fnEnableMultiLevel(false);
             bool bIsSupportVBIOS = false, bIsSAFEmode;
             string[] argv = new string[3];
             int argc = 0;
@@ -66,7 +66,7 @@ namespace itracker2
                         // message hook, tray icon or timers are set up.
                         BurnVBIOS = new Thread(ThreadProc_ReFalshDefault_VBIOS);
                         BurnVBIOS.IsBackground = true;
-                        this.fnEnableMultiLevel(false);
+                        fnEnableMultiLevel(false);
                         if (ReFlash_DefaultVBIOS.Visibility != Visibility.Visible)
                             ReFlash_DefaultVBIOS.Visibility = Visibility.Visible;
 
@@ -400,7 +400,7 @@ namespace itracker2
             }
 #endregion
 
-            this.fnEnableMultiLevel(false);
+            fnEnableMultiLevel(false);
 
             // This check runs only after all chips, fans and hotkeys have been read.
             if (!bfind)
@@ -657,7 +657,7 @@ namespace itracker2
 
              /* Mini End*/
 
-             this.fnEnableMultiLevel(true);
+             fnEnableMultiLevel(true);
         }
 
         private void LoadLanguage()

@@ -153,6 +153,14 @@ namespace itracker2
         /// WM_USER + 100, which is 1124.
         /// </summary>
         public const long WM_CTRLMOVE = WM_USER + 100;
+        /// <summary>
+        /// Single bits of the FUNCTION_SUPPORT flags, one reading each.
+        /// </summary>
+        const uint BIT0 = 0x01;
+        const uint BIT1 = 0x02;
+        const uint BIT2 = 0x04;
+        const uint BIT3 = 0x08;
+        const uint BIT4 = 0x10;
         #endregion Explicit Function
         #endregion Instance Function
 
@@ -270,178 +278,6 @@ namespace itracker2
         internal TextBlock tb_Sec;
         internal Image im_CheckItem_Clicked;
         internal Image im_CheckItem_unClick;
-
-        /// <summary>
-        /// Adds a child element to a panel and returns it.
-        /// </summary>
-        private static T AddChild<T>(Panel parent, T child) where T : UIElement
-        {
-            // Returning the child lets each field be assigned in the same statement that adds it
-            // to the tree.
-            parent.Children.Add(child);
-            return child;
-        }
-
-        /// <summary>
-        /// Builds the monitor page and the monitor setting page.
-        /// </summary>
-        private void InitializeComponent()
-        {
-            Window = this;
-            WindowStyle = WindowStyle.None;
-            ResizeMode = ResizeMode.NoResize;
-            MouseLeftButtonDown += OnMouseLeftButtonDown;
-
-            LayoutRoot = new Grid();
-            Content = LayoutRoot;
-
-            #region Monitor page
-            Monitor_page = AddChild(LayoutRoot, new Grid());
-
-            bg_1 = AddChild(Monitor_page, new Grid());
-            R1 = AddChild(bg_1, new Image());
-            B1 = AddChild(bg_1, new Image());
-            G1 = AddChild(bg_1, new Image());
-            Y1 = AddChild(bg_1, new Image());
-            GRAY1 = AddChild(bg_1, new Image());
-
-            monitor_1 = AddChild(Monitor_page, new Grid());
-            monitor_2 = AddChild(Monitor_page, new Grid());
-            monitor_3 = AddChild(Monitor_page, new Grid());
-            image1 = AddChild(Monitor_page, new Image());
-
-            M_close = AddChild(Monitor_page, new Button());
-            M_close.Click += OnMonitorWindowClose;
-            m_stop = AddChild(Monitor_page, new Button());
-            m_rec = AddChild(Monitor_page, new Button());
-            m_top = AddChild(Monitor_page, new Button());
-            m_rec_Disable = AddChild(Monitor_page, new Button());
-            m_top_Disable = AddChild(Monitor_page, new Button());
-            m_play = AddChild(Monitor_page, new Button());
-
-            scroller = AddChild(Monitor_page, new Grid());
-            a2 = AddChild(scroller, new Button());
-            a1 = AddChild(scroller, new Button());
-            a3 = AddChild(scroller, new Button());
-
-            bt_MonitorWindow_Setting = AddChild(Monitor_page, new Button());
-            bt_MonitorWindow_Setting.Click += OnbMonitorWindow_SettingClick;
-
-            monitor1 = AddChild(Monitor_page, new Canvas());
-            Grid_monitor_1 = AddChild(monitor1, new Grid());
-            Grid_monitor_2 = AddChild(monitor1, new Grid());
-            Grid_monitor_3 = AddChild(monitor1, new Grid());
-            Grid_monitor_4 = AddChild(monitor1, new Grid());
-            Grid_monitor_5 = AddChild(monitor1, new Grid());
-            Grid_monitor_6 = AddChild(monitor1, new Grid());
-            Grid_monitor_7 = AddChild(monitor1, new Grid());
-
-            up_down_3 = AddChild(Monitor_page, new Grid());
-            arrow_up2 = AddChild(up_down_3, new Button());
-            arrow_down2 = AddChild(up_down_3, new Button());
-            #endregion Monitor page
-
-            #region Monitor setting page
-            Monitor_setting = AddChild(LayoutRoot, new Grid());
-            Monitor_setting.Visibility = Visibility.Collapsed;
-
-            bg = AddChild(Monitor_setting, new Grid());
-            R = AddChild(bg, new Image());
-            B = AddChild(bg, new Image());
-            G = AddChild(bg, new Image());
-            Y = AddChild(bg, new Image());
-            GRAY = AddChild(bg, new Image());
-
-            Im_GetFocus = AddChild(Monitor_setting, new Image());
-            bt_MontorWindow_Setting_Close = AddChild(Monitor_setting, new Button());
-            bt_MontorWindow_Setting_Cancel = AddChild(Monitor_setting, new Button());
-            bt_MontorWindow_Setting_OK = AddChild(Monitor_setting, new Button());
-
-            g1_2 = AddChild(Monitor_setting, new Grid());
-            ScrollViewerWM_Setting_ChoseItem = AddChild(g1_2, new ScrollViewer());
-            Ganvas__WM_Setting_ChoseItem = new Canvas();
-            ScrollViewerWM_Setting_ChoseItem.Content = Ganvas__WM_Setting_ChoseItem;
-            arrow = AddChild(g1_2, new Grid());
-            a1_Copy = AddChild(arrow, new Button());
-            a1_Copy1 = AddChild(arrow, new Button());
-
-            sec = AddChild(Monitor_setting, new Button());
-
-            Grid_Index_Flag = AddChild(Monitor_setting, new Grid());
-            label = AddChild(Grid_Index_Flag, new Image());
-            tb_index = AddChild(Grid_Index_Flag, new TextBlock());
-
-            section = AddChild(Monitor_setting, new Grid());
-            BK_PollingTimer = AddChild(section, new Image());
-            TB_PollingTimer = AddChild(section, new TextBox());
-            up_down = AddChild(section, new Grid());
-            arrow_up = AddChild(up_down, new Button());
-            arrow_down = AddChild(up_down, new Button());
-
-            tb_Current_LogPath = AddChild(Monitor_setting, new TextBlock());
-
-            Grid_Path = AddChild(Monitor_setting, new Grid());
-            BK_Path = AddChild(Grid_Path, new Image());
-            TB_Path = AddChild(Grid_Path, new TextBox());
-
-            g3 = AddChild(Monitor_setting, new Grid());
-            tb_WM_SettingProperity = AddChild(g3, new TextBlock());
-            bt_ListOrder = AddChild(g3, new Button());
-
-            colorbar = AddChild(g3, new Grid());
-            color3 = AddChild(colorbar, new Grid());
-            c01 = AddChild(color3, new Button());
-            c02 = AddChild(color3, new Button());
-            c03 = AddChild(color3, new Button());
-            c04 = AddChild(color3, new Button());
-            c05 = AddChild(color3, new Button());
-            c06 = AddChild(color3, new Button());
-            color4 = AddChild(colorbar, new Grid());
-            c07 = AddChild(color4, new Button());
-            c08 = AddChild(color4, new Button());
-            c09 = AddChild(color4, new Button());
-            c10 = AddChild(color4, new Button());
-            c11 = AddChild(color4, new Button());
-            c12 = AddChild(color4, new Button());
-
-            im_WM_Setting_Properity_ColorSeleted = AddChild(g3, new Image());
-
-            Grid_MaxWarningSetting = AddChild(g3, new Grid());
-            im_MaxWarningClickItem = AddChild(Grid_MaxWarningSetting, new Image());
-            tb_WarningUnit = AddChild(Grid_MaxWarningSetting, new TextBlock());
-            BK_WarningMaxValue = AddChild(Grid_MaxWarningSetting, new Image());
-            TB_WarningMaxValue = AddChild(Grid_MaxWarningSetting, new TextBox());
-
-            arrow_Copy = AddChild(g3, new Grid());
-            a1_Copy2 = AddChild(arrow_Copy, new Button());
-            a1_Copy3 = AddChild(arrow_Copy, new Button());
-
-            color = AddChild(g3, new Grid());
-            im_color02 = AddChild(color, new Image());
-            im_color01 = AddChild(color, new Image());
-            im_color03 = AddChild(color, new Image());
-            im_color04 = AddChild(color, new Image());
-            im_color05 = AddChild(color, new Image());
-            im_color06 = AddChild(color, new Image());
-            im_color07 = AddChild(color, new Image());
-            im_color08 = AddChild(color, new Image());
-            im_color09 = AddChild(color, new Image());
-            im_color10 = AddChild(color, new Image());
-            im_color11 = AddChild(color, new Image());
-            im_color12 = AddChild(color, new Image());
-
-            up_down_2 = AddChild(g3, new Grid());
-            arrow_up1 = AddChild(up_down_2, new Button());
-            arrow_down1 = AddChild(up_down_2, new Button());
-
-            tb_Sec = AddChild(g3, new TextBlock());
-            #endregion Monitor setting page
-
-            im_CheckItem_Clicked = AddChild(LayoutRoot, new Image());
-            im_CheckItem_Clicked.Visibility = Visibility.Collapsed;
-            im_CheckItem_unClick = AddChild(LayoutRoot, new Image());
-            im_CheckItem_unClick.Visibility = Visibility.Collapsed;
-        }
         #endregion Layout
 
         #region Monitor - Mouse event

@@ -725,7 +725,7 @@ namespace itracker2
 					default:
 						// An out-of-range code is written back as 0, so later saves store a valid
 						// colour.
-						stTmpVgaMonitorData.uColor[index] = 0u;
+						stTmpVgaMonitorData.uColor[index] = 0;
 						stMWList[index].Im_Item_Color.Source = im_color01.Source;
 						axChart[index].NormalLineColor = LineColor[0];
 						break;

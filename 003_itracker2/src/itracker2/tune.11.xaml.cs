@@ -298,7 +298,7 @@ namespace itracker2
             {
                 // Only the last chip's result is returned, so earlier results are overwritten.
                 // With no chips the result is false.
-                result = SetMonitorItem((ushort)VGA_ShowFunction[i], i);
+                result = SetMonitorItem(VGA_ShowFunction[i], i);
 
             }
 
@@ -529,7 +529,7 @@ namespace itracker2
         }
 
 
-        private void SystemShut()
+        private void SystemShut(string arguments)
         {
 
             Process p = Process.GetCurrentProcess();
@@ -558,8 +558,8 @@ namespace itracker2
 
 
 
-            // "-r -t 0" restarts at once, with no countdown.
-            Process.Start("shutdown", "-r -t 0");
+            // "-t 0" acts at once, with no countdown: "-r" restarts, "-s" powers off.
+            Process.Start("shutdown", arguments);
 
             if (isWow64)
             {
@@ -580,8 +580,17 @@ namespace itracker2
             // Controls are disabled before the restart is issued, so no further input is taken.
             fnEnableMultiLevel(false);
             //Only Disable WOW64 then Call Shut down.
-            SystemShut();
+            SystemShut("-r -t 0");
 
+        }
+
+        /// <summary>
+        /// A card left in safe BIOS mode among several cards: the system is powered off.
+        /// </summary>
+        private void OnShutDwonOKClick(object sender, RoutedEventArgs e)
+        {
+            fnEnableMultiLevel(false);
+            SystemShut("-s -t 0");
         }
 
         private void OnReFlashDefaultVBIOS_OKClick(object sender, RoutedEventArgs e)
@@ -921,8 +930,8 @@ namespace itracker2
 
                         else if (k == 3)
                         {
-                            bt_CardName_List3.Content = ("#" + (i + 1).ToString() + "_") + Encoding.UTF8.GetString(cardName, 0, j);
-                            bt_CardName_List3.Visibility = Visibility.Visible;
+                            bt_CardName_List4.Content = ("#" + (i + 1).ToString() + "_") + Encoding.UTF8.GetString(cardName, 0, j);
+                            bt_CardName_List4.Visibility = Visibility.Visible;
                         }
                             k += 1;
                     }

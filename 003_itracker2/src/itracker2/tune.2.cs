@@ -33,13 +33,13 @@ namespace itracker2
 
             bool bUnWDDI = false;
             UInt32 uFanNum;
-            uFanNum = this.fnGetFanNum(ucChipSelect);
+            uFanNum = fnGetFanNum(ucChipSelect);
 
             // Only device 0 is checked, and the result decides for every chip whether shader
             // clocks are sent below.
-            if (this.fnGetVenderID(0) == (int)Enum.ulDeviceVenderID.AMD)
+            if (fnGetVenderID(0) == (int)VGA_VENDER.ATI)
             {       
-                if (this.fnIsSupportVDDCI(0) == false)
+                if (fnIsSupportVDDCI(0) == false)
                     bUnWDDI = true;
             }
 
@@ -67,18 +67,18 @@ namespace itracker2
                 // stored.
                 stHOTKey[4] = tbox_Hotkey_User1.Text;
 
-                lSelected = (long)Enum.UserDefineProfileBit.USER_DEFINE_PROFILE_USER1;
+                lSelected = DataDefine.USERDEFINED1_MODE;
                 iPageSelect = 0;
                 for (int g_UserPorfile_num = 0; g_UserPorfile_num < 3; g_UserPorfile_num++)
                 {
                     // Each clock level takes ustep (5) consecutive entries, one per element, so
                     // level 2's entries start at 10 and the three levels fill 0 to 14. The element
                     // offsets must stay within 0 to 4, or one level overwrites the next.
-                    VgaProfileSetting[ucChipSelect].UserDefined1_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_GPUCLOCK] = g_UserClock[g_UserPorfile_num].uGPUClock;
-                    VgaProfileSetting[ucChipSelect].UserDefined1_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_MEMORYCLOCK] = g_UserClock[g_UserPorfile_num].uMemoryClock;
-                    VgaProfileSetting[ucChipSelect].UserDefined1_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_SHADERCLOCK] = g_UserClock[g_UserPorfile_num].uShaderClock;
-                    VgaProfileSetting[ucChipSelect].UserDefined1_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_VALTAGE] = g_UserClock[g_UserPorfile_num].uValtage;
-                    VgaProfileSetting[ucChipSelect].UserDefined1_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_MVALTAGE] = g_UserClock[g_UserPorfile_num].uMValtage;
+                    VgaProfileSetting[ucChipSelect].UserDefined1_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_GPUCLOCK] = g_UserClock[g_UserPorfile_num].uGPUClock;
+                    VgaProfileSetting[ucChipSelect].UserDefined1_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_MEMORYCLOCK] = g_UserClock[g_UserPorfile_num].uMemoryClock;
+                    VgaProfileSetting[ucChipSelect].UserDefined1_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_SHADERCLOCK] = g_UserClock[g_UserPorfile_num].uShaderClock;
+                    VgaProfileSetting[ucChipSelect].UserDefined1_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_VALTAGE] = g_UserClock[g_UserPorfile_num].uValtage;
+                    VgaProfileSetting[ucChipSelect].UserDefined1_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_MVALTAGE] = g_UserClock[g_UserPorfile_num].uMValtage;
                 }
                 // VGAFunctionNum was set to 1 above, so only fan 0's mode and settings are copied
                 // into the slot.
@@ -91,7 +91,7 @@ namespace itracker2
                     // dMin..dMax in gUser_Fan_T itself, so the live curve changes too. With a
                     // range of 30 to 100, for example, F1 = 20 becomes 30. The temperatures T0 to
                     // T3 are copied unclamped.
-                    if (g_FanControlMode[f_iFan] == (uint)Enum.UserFanMode.ULTRA_QUIET_FAN_MODE)
+                    if (g_FanControlMode[f_iFan] == (uint)Fan_Control_Type.TEMPERATURE)
                     {
                         //--------------------------------
                         //Caculate FAN_Auto Setting
@@ -105,17 +105,17 @@ namespace itracker2
                         if (gUser_Fan_T[f_iFan].F3 < C_SD_FanM.dMin) gUser_Fan_T[f_iFan].F3 = (uint)C_SD_FanM.dMin;
                         else if (gUser_Fan_T[f_iFan].F3 > C_SD_FanM.dMax) gUser_Fan_T[f_iFan].F3 = (uint)C_SD_FanM.dMax;
 
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER1, f_iFan].T3 = gUser_Fan_T[f_iFan].T3;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER1, f_iFan].T2 = gUser_Fan_T[f_iFan].T2;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER1, f_iFan].T1 = gUser_Fan_T[f_iFan].T1;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER1, f_iFan].T0 = gUser_Fan_T[f_iFan].T0;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER1, f_iFan].F3 = gUser_Fan_T[f_iFan].F3;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER1, f_iFan].F2 = gUser_Fan_T[f_iFan].F2;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER1, f_iFan].F1 = gUser_Fan_T[f_iFan].F1;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER1, f_iFan].F0 = gUser_Fan_T[f_iFan].F0;
+                        User_Fan_T[(uint)UserProfileValue.USER1, f_iFan].T3 = gUser_Fan_T[f_iFan].T3;
+                        User_Fan_T[(uint)UserProfileValue.USER1, f_iFan].T2 = gUser_Fan_T[f_iFan].T2;
+                        User_Fan_T[(uint)UserProfileValue.USER1, f_iFan].T1 = gUser_Fan_T[f_iFan].T1;
+                        User_Fan_T[(uint)UserProfileValue.USER1, f_iFan].T0 = gUser_Fan_T[f_iFan].T0;
+                        User_Fan_T[(uint)UserProfileValue.USER1, f_iFan].F3 = gUser_Fan_T[f_iFan].F3;
+                        User_Fan_T[(uint)UserProfileValue.USER1, f_iFan].F2 = gUser_Fan_T[f_iFan].F2;
+                        User_Fan_T[(uint)UserProfileValue.USER1, f_iFan].F1 = gUser_Fan_T[f_iFan].F1;
+                        User_Fan_T[(uint)UserProfileValue.USER1, f_iFan].F0 = gUser_Fan_T[f_iFan].F0;
                     }
-                    else if (g_FanControlMode[f_iFan] == (uint)Enum.UserFanMode.MANUAL_FAN_MODE)
-                        iUserDefinedManuel[(int)Enum.UserProfileValue.USER1, f_iFan] = igUserDefineManuel[f_iFan];
+                    else if (g_FanControlMode[f_iFan] == (uint)Fan_Control_Type.MANUEL)
+                        iUserDefinedManuel[(int)UserProfileValue.USER1, f_iFan] = igUserDefineManuel[f_iFan];
                 }
                 // The 14 timing values fill the slot's row. The count must match the second
                 // dimension of stUserDefineMemoryTimingArgs and the length of
@@ -142,20 +142,20 @@ namespace itracker2
                 UserName[1] = m_c2.Content.ToString();
                 stHOTKey[5] = tbox_Hotkey_User2.Text;
 
-                lSelected = (long)Enum.UserDefineProfileBit.USER_DEFINE_PROFILE_USER2;
+                lSelected = DataDefine.USERDEFINED2_MODE;
                 iPageSelect = 1;
                 for (uint g_UserPorfile_num = 0; g_UserPorfile_num < 3; g_UserPorfile_num++)
                 {
-                    VgaProfileSetting[ucChipSelect].UserDefined2_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_GPUCLOCK] = g_UserClock[g_UserPorfile_num].uGPUClock;
-                    VgaProfileSetting[ucChipSelect].UserDefined2_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_MEMORYCLOCK] = g_UserClock[g_UserPorfile_num].uMemoryClock;
-                    VgaProfileSetting[ucChipSelect].UserDefined2_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_SHADERCLOCK] = g_UserClock[g_UserPorfile_num].uShaderClock;
-                    VgaProfileSetting[ucChipSelect].UserDefined2_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_VALTAGE] = g_UserClock[g_UserPorfile_num].uValtage;
-                    VgaProfileSetting[ucChipSelect].UserDefined2_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_MVALTAGE] = g_UserClock[g_UserPorfile_num].uMValtage;
+                    VgaProfileSetting[ucChipSelect].UserDefined2_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_GPUCLOCK] = g_UserClock[g_UserPorfile_num].uGPUClock;
+                    VgaProfileSetting[ucChipSelect].UserDefined2_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_MEMORYCLOCK] = g_UserClock[g_UserPorfile_num].uMemoryClock;
+                    VgaProfileSetting[ucChipSelect].UserDefined2_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_SHADERCLOCK] = g_UserClock[g_UserPorfile_num].uShaderClock;
+                    VgaProfileSetting[ucChipSelect].UserDefined2_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_VALTAGE] = g_UserClock[g_UserPorfile_num].uValtage;
+                    VgaProfileSetting[ucChipSelect].UserDefined2_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_MVALTAGE] = g_UserClock[g_UserPorfile_num].uMValtage;
                 }
                 for (uint f_iFan = 0; f_iFan < VGAFunctionNum; f_iFan++)
                 {
                     User_Fan_Mode.User2[f_iFan] = g_FanControlMode[f_iFan];
-                    if (g_FanControlMode[f_iFan] == (uint)Enum.UserFanMode.ULTRA_QUIET_FAN_MODE)
+                    if (g_FanControlMode[f_iFan] == (uint)Fan_Control_Type.TEMPERATURE)
                     {
                         //--------------------------------
                         //Caculate FAN_Auto Setting
@@ -168,18 +168,18 @@ namespace itracker2
                         if (gUser_Fan_T[f_iFan].F3 < C_SD_FanM.dMin) gUser_Fan_T[f_iFan].F3 = (uint)C_SD_FanM.dMin;
                         else if (gUser_Fan_T[f_iFan].F3 > C_SD_FanM.dMax) gUser_Fan_T[f_iFan].F3 = (uint)C_SD_FanM.dMax;
 
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER2, f_iFan].T3 = gUser_Fan_T[f_iFan].T3;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER2, f_iFan].T2 = gUser_Fan_T[f_iFan].T2;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER2, f_iFan].T1 = gUser_Fan_T[f_iFan].T1;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER2, f_iFan].T0 = gUser_Fan_T[f_iFan].T0;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER2, f_iFan].F3 = gUser_Fan_T[f_iFan].F3;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER2, f_iFan].F2 = gUser_Fan_T[f_iFan].F2;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER2, f_iFan].F1 = gUser_Fan_T[f_iFan].F1;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER2, f_iFan].F0 = gUser_Fan_T[f_iFan].F0;
+                        User_Fan_T[(uint)UserProfileValue.USER2, f_iFan].T3 = gUser_Fan_T[f_iFan].T3;
+                        User_Fan_T[(uint)UserProfileValue.USER2, f_iFan].T2 = gUser_Fan_T[f_iFan].T2;
+                        User_Fan_T[(uint)UserProfileValue.USER2, f_iFan].T1 = gUser_Fan_T[f_iFan].T1;
+                        User_Fan_T[(uint)UserProfileValue.USER2, f_iFan].T0 = gUser_Fan_T[f_iFan].T0;
+                        User_Fan_T[(uint)UserProfileValue.USER2, f_iFan].F3 = gUser_Fan_T[f_iFan].F3;
+                        User_Fan_T[(uint)UserProfileValue.USER2, f_iFan].F2 = gUser_Fan_T[f_iFan].F2;
+                        User_Fan_T[(uint)UserProfileValue.USER2, f_iFan].F1 = gUser_Fan_T[f_iFan].F1;
+                        User_Fan_T[(uint)UserProfileValue.USER2, f_iFan].F0 = gUser_Fan_T[f_iFan].F0;
                     }
-                    else if (g_FanControlMode[f_iFan] == (uint)Enum.UserFanMode.MANUAL_FAN_MODE)
+                    else if (g_FanControlMode[f_iFan] == (uint)Fan_Control_Type.MANUEL)
                     {
-                        iUserDefinedManuel[(int)Enum.UserProfileValue.USER2, f_iFan] = igUserDefineManuel[f_iFan];
+                        iUserDefinedManuel[(int)UserProfileValue.USER2, f_iFan] = igUserDefineManuel[f_iFan];
                     }
                 }
                 for (int igIndex = 0; igIndex < 14; igIndex++)
@@ -204,20 +204,20 @@ namespace itracker2
                 UserName[2] = m_c3.Content.ToString();
                 stHOTKey[6] = tbox_Hotkey_User3.Text;
 
-                lSelected = (long)Enum.UserDefineProfileBit.USER_DEFINE_PROFILE_USER3;
+                lSelected = DataDefine.USERDEFINED3_MODE;
                 iPageSelect = 2;
                 for (uint g_UserPorfile_num = 0; g_UserPorfile_num < 3; g_UserPorfile_num++)
                 {
-                    VgaProfileSetting[ucChipSelect].UserDefined3_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_GPUCLOCK] = g_UserClock[g_UserPorfile_num].uGPUClock;
-                    VgaProfileSetting[ucChipSelect].UserDefined3_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_MEMORYCLOCK] = g_UserClock[g_UserPorfile_num].uMemoryClock;
-                    VgaProfileSetting[ucChipSelect].UserDefined3_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_SHADERCLOCK] = g_UserClock[g_UserPorfile_num].uShaderClock;
-                    VgaProfileSetting[ucChipSelect].UserDefined3_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_VALTAGE] = g_UserClock[g_UserPorfile_num].uValtage;
-                    VgaProfileSetting[ucChipSelect].UserDefined3_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_MVALTAGE] = g_UserClock[g_UserPorfile_num].uMValtage;
+                    VgaProfileSetting[ucChipSelect].UserDefined3_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_GPUCLOCK] = g_UserClock[g_UserPorfile_num].uGPUClock;
+                    VgaProfileSetting[ucChipSelect].UserDefined3_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_MEMORYCLOCK] = g_UserClock[g_UserPorfile_num].uMemoryClock;
+                    VgaProfileSetting[ucChipSelect].UserDefined3_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_SHADERCLOCK] = g_UserClock[g_UserPorfile_num].uShaderClock;
+                    VgaProfileSetting[ucChipSelect].UserDefined3_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_VALTAGE] = g_UserClock[g_UserPorfile_num].uValtage;
+                    VgaProfileSetting[ucChipSelect].UserDefined3_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_MVALTAGE] = g_UserClock[g_UserPorfile_num].uMValtage;
                 }
                 for (uint f_iFan = 0; f_iFan < VGAFunctionNum; f_iFan++)
                 {
                     User_Fan_Mode.User3[f_iFan] = g_FanControlMode[f_iFan];
-                    if (g_FanControlMode[f_iFan] == (uint)Enum.UserFanMode.ULTRA_QUIET_FAN_MODE)
+                    if (g_FanControlMode[f_iFan] == (uint)Fan_Control_Type.TEMPERATURE)
                     {
                         //--------------------------------
                         //Caculate FAN_Auto Setting
@@ -230,17 +230,17 @@ namespace itracker2
                         if (gUser_Fan_T[f_iFan].F3 < C_SD_FanM.dMin) gUser_Fan_T[f_iFan].F3 = (uint)C_SD_FanM.dMin;
                         else if (gUser_Fan_T[f_iFan].F3 > C_SD_FanM.dMax) gUser_Fan_T[f_iFan].F3 = (uint)C_SD_FanM.dMax;
 
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER3, f_iFan].T3 = gUser_Fan_T[f_iFan].T3;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER3, f_iFan].T2 = gUser_Fan_T[f_iFan].T2;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER3, f_iFan].T1 = gUser_Fan_T[f_iFan].T1;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER3, f_iFan].T0 = gUser_Fan_T[f_iFan].T0;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER3, f_iFan].F3 = gUser_Fan_T[f_iFan].F3;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER3, f_iFan].F2 = gUser_Fan_T[f_iFan].F2;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER3, f_iFan].F1 = gUser_Fan_T[f_iFan].F1;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER3, f_iFan].F0 = gUser_Fan_T[f_iFan].F0;
+                        User_Fan_T[(uint)UserProfileValue.USER3, f_iFan].T3 = gUser_Fan_T[f_iFan].T3;
+                        User_Fan_T[(uint)UserProfileValue.USER3, f_iFan].T2 = gUser_Fan_T[f_iFan].T2;
+                        User_Fan_T[(uint)UserProfileValue.USER3, f_iFan].T1 = gUser_Fan_T[f_iFan].T1;
+                        User_Fan_T[(uint)UserProfileValue.USER3, f_iFan].T0 = gUser_Fan_T[f_iFan].T0;
+                        User_Fan_T[(uint)UserProfileValue.USER3, f_iFan].F3 = gUser_Fan_T[f_iFan].F3;
+                        User_Fan_T[(uint)UserProfileValue.USER3, f_iFan].F2 = gUser_Fan_T[f_iFan].F2;
+                        User_Fan_T[(uint)UserProfileValue.USER3, f_iFan].F1 = gUser_Fan_T[f_iFan].F1;
+                        User_Fan_T[(uint)UserProfileValue.USER3, f_iFan].F0 = gUser_Fan_T[f_iFan].F0;
                     }
-                    else if (g_FanControlMode[f_iFan] == (uint)Enum.UserFanMode.MANUAL_FAN_MODE)
-                        iUserDefinedManuel[(int)Enum.UserProfileValue.USER3, f_iFan] = igUserDefineManuel[f_iFan];
+                    else if (g_FanControlMode[f_iFan] == (uint)Fan_Control_Type.MANUEL)
+                        iUserDefinedManuel[(int)UserProfileValue.USER3, f_iFan] = igUserDefineManuel[f_iFan];
                 }
                 for (int igIndex = 0; igIndex < 14; igIndex++)
                     stUserDefineMemoryTimingArgs[iPageSelect, igIndex] = stg_MemoryTimingValue[igIndex];
@@ -262,20 +262,20 @@ namespace itracker2
                 UserName[3] = m_c4.Content.ToString();
                 stHOTKey[7] = tbox_Hotkey_User4.Text;
 
-                lSelected = (long)Enum.UserDefineProfileBit.USER_DEFINE_PROFILE_USER4;
+                lSelected = DataDefine.USERDEFINED4_MODE;
                 iPageSelect = 3;
                 for (int g_UserPorfile_num = 0; g_UserPorfile_num < 3; g_UserPorfile_num++)
                 {
-                    VgaProfileSetting[ucChipSelect].UserDefined4_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_GPUCLOCK] = g_UserClock[g_UserPorfile_num].uGPUClock;
-                    VgaProfileSetting[ucChipSelect].UserDefined4_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_MEMORYCLOCK] = g_UserClock[g_UserPorfile_num].uMemoryClock;
-                    VgaProfileSetting[ucChipSelect].UserDefined4_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_SHADERCLOCK] = g_UserClock[g_UserPorfile_num].uShaderClock;
-                    VgaProfileSetting[ucChipSelect].UserDefined4_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_VALTAGE] = g_UserClock[g_UserPorfile_num].uValtage;
-                    VgaProfileSetting[ucChipSelect].UserDefined4_Setting[g_UserPorfile_num * ustep + (int)Enum.VGADefaultProfileElements.ULONG_IDEFAULT_USER_MVALTAGE] = g_UserClock[g_UserPorfile_num].uMValtage;
+                    VgaProfileSetting[ucChipSelect].UserDefined4_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_GPUCLOCK] = g_UserClock[g_UserPorfile_num].uGPUClock;
+                    VgaProfileSetting[ucChipSelect].UserDefined4_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_MEMORYCLOCK] = g_UserClock[g_UserPorfile_num].uMemoryClock;
+                    VgaProfileSetting[ucChipSelect].UserDefined4_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_SHADERCLOCK] = g_UserClock[g_UserPorfile_num].uShaderClock;
+                    VgaProfileSetting[ucChipSelect].UserDefined4_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_VALTAGE] = g_UserClock[g_UserPorfile_num].uValtage;
+                    VgaProfileSetting[ucChipSelect].UserDefined4_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_MVALTAGE] = g_UserClock[g_UserPorfile_num].uMValtage;
                 }
                 for (uint f_iFan = 0; f_iFan < VGAFunctionNum; f_iFan++)
                 {
                     User_Fan_Mode.User4[f_iFan] = g_FanControlMode[f_iFan];
-                    if (g_FanControlMode[f_iFan] == (uint)Enum.UserFanMode.ULTRA_QUIET_FAN_MODE)
+                    if (g_FanControlMode[f_iFan] == (uint)Fan_Control_Type.TEMPERATURE)
                     {
                         //--------------------------------
                         //Caculate FAN_Auto Setting
@@ -288,17 +288,17 @@ namespace itracker2
                         if (gUser_Fan_T[f_iFan].F3 < C_SD_FanM.dMin) gUser_Fan_T[f_iFan].F3 = (uint)C_SD_FanM.dMin;
                         else if (gUser_Fan_T[f_iFan].F3 > C_SD_FanM.dMax) gUser_Fan_T[f_iFan].F3 = (uint)C_SD_FanM.dMax;
 
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER4, f_iFan].T3 = gUser_Fan_T[f_iFan].T3;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER4, f_iFan].T2 = gUser_Fan_T[f_iFan].T2;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER4, f_iFan].T1 = gUser_Fan_T[f_iFan].T1;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER4, f_iFan].T0 = gUser_Fan_T[f_iFan].T0;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER4, f_iFan].F3 = gUser_Fan_T[f_iFan].F3;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER4, f_iFan].F2 = gUser_Fan_T[f_iFan].F2;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER4, f_iFan].F1 = gUser_Fan_T[f_iFan].F1;
-                        User_Fan_T[(uint)Enum.UserProfileValue.USER4, f_iFan].F0 = gUser_Fan_T[f_iFan].F0;
+                        User_Fan_T[(uint)UserProfileValue.USER4, f_iFan].T3 = gUser_Fan_T[f_iFan].T3;
+                        User_Fan_T[(uint)UserProfileValue.USER4, f_iFan].T2 = gUser_Fan_T[f_iFan].T2;
+                        User_Fan_T[(uint)UserProfileValue.USER4, f_iFan].T1 = gUser_Fan_T[f_iFan].T1;
+                        User_Fan_T[(uint)UserProfileValue.USER4, f_iFan].T0 = gUser_Fan_T[f_iFan].T0;
+                        User_Fan_T[(uint)UserProfileValue.USER4, f_iFan].F3 = gUser_Fan_T[f_iFan].F3;
+                        User_Fan_T[(uint)UserProfileValue.USER4, f_iFan].F2 = gUser_Fan_T[f_iFan].F2;
+                        User_Fan_T[(uint)UserProfileValue.USER4, f_iFan].F1 = gUser_Fan_T[f_iFan].F1;
+                        User_Fan_T[(uint)UserProfileValue.USER4, f_iFan].F0 = gUser_Fan_T[f_iFan].F0;
                     }
-                    else if (g_FanControlMode[f_iFan] == (uint)Enum.UserFanMode.MANUAL_FAN_MODE)
-                        iUserDefinedManuel[(int)Enum.UserProfileValue.USER4, f_iFan] = igUserDefineManuel[f_iFan];
+                    else if (g_FanControlMode[f_iFan] == (uint)Fan_Control_Type.MANUEL)
+                        iUserDefinedManuel[(int)UserProfileValue.USER4, f_iFan] = igUserDefineManuel[f_iFan];
                 }
                 for (int igIndex = 0; igIndex < 14; igIndex++)
                     stUserDefineMemoryTimingArgs[iPageSelect, igIndex] = stg_MemoryTimingValue[igIndex];
@@ -311,26 +311,26 @@ namespace itracker2
 
             // Only LEVEL1 and LEVEL3 go into the two clock sets sent to the card. The middle level
             // is stored in VgaProfileSetting above but is not part of this call.
-            Tempargs.uGPUClock1 = g_UserClock[(uint)Enum.UserClockValue.LEVEL1].uGPUClock;
-            Tempargs.uMemoryClock1 = g_UserClock[(uint)Enum.UserClockValue.LEVEL1].uMemoryClock;
+            Tempargs.uGPUClock1 = g_UserClock[(uint)LevelDefine.MODE_2D].uGPUClock;
+            Tempargs.uMemoryClock1 = g_UserClock[(uint)LevelDefine.MODE_2D].uMemoryClock;
             // On an AMD card without VDDCI support, the shader clock fields keep whatever new
             // VGAClock_Mode() gave them.
             if (bUnWDDI == false)
-                Tempargs.uShaderClock1 = g_UserClock[(uint)Enum.UserClockValue.LEVEL1].uShaderClock;
-            Tempargs.uValtage1 = g_UserClock[(uint)Enum.UserClockValue.LEVEL1].uValtage;
-            Tempargs.uMValtage1 = g_UserClock[(uint)Enum.UserClockValue.LEVEL1].uMValtage;
-            Tempargs.uGPUClock2 = g_UserClock[(uint)Enum.UserClockValue.LEVEL3].uGPUClock;
-            Tempargs.uMemoryClock2 = g_UserClock[(uint)Enum.UserClockValue.LEVEL3].uMemoryClock;
+                Tempargs.uShaderClock1 = g_UserClock[(uint)LevelDefine.MODE_2D].uShaderClock;
+            Tempargs.uValtage1 = g_UserClock[(uint)LevelDefine.MODE_2D].uValtage;
+            Tempargs.uMValtage1 = g_UserClock[(uint)LevelDefine.MODE_2D].uMValtage;
+            Tempargs.uGPUClock2 = g_UserClock[(uint)LevelDefine.MODE_3D].uGPUClock;
+            Tempargs.uMemoryClock2 = g_UserClock[(uint)LevelDefine.MODE_3D].uMemoryClock;
             if (bUnWDDI == false)
-                Tempargs.uShaderClock2 = g_UserClock[(uint)Enum.UserClockValue.LEVEL3].uShaderClock;
-            Tempargs.uValtage2 = g_UserClock[(uint)Enum.UserClockValue.LEVEL3].uValtage;
-            Tempargs.uMValtage2 = g_UserClock[(uint)Enum.UserClockValue.LEVEL3].uMValtage;
+                Tempargs.uShaderClock2 = g_UserClock[(uint)LevelDefine.MODE_3D].uShaderClock;
+            Tempargs.uValtage2 = g_UserClock[(uint)LevelDefine.MODE_3D].uValtage;
+            Tempargs.uMValtage2 = g_UserClock[(uint)LevelDefine.MODE_3D].uMValtage;
             // Call API to save profiles
             for (int i = 0; i < uChipsNum; i++)
             {
                 // ucChipSelect stays 0, so every chip is stored with chip 0's fan count. The index
                 // i picks the chip in the calls below.
-                uFanNum = this.fnGetFanNum(ucChipSelect);
+                uFanNum = fnGetFanNum(ucChipSelect);
                 for (iFan = 0; iFan < uFanNum; iFan++)
                 {
                     try

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using CHARTXLib;
 
-using itrackerStructure;
 using System.Windows.Interop;
 
 
@@ -50,7 +49,7 @@ namespace itracker2
 
             // The fan section is chosen by the stored mode of the fan at iSelectFan, not by which
             // mode buttons are showing.
-            if (tmp_FanControlMode[select_fan] == (uint)FAN_CONTROL_MODE.MODE_MANUEL)
+            if (tmp_FanControlMode[select_fan] == (uint)Fan_Control_Type.MANUEL)
             {
                 TB_Fan_Value.Text = itmpUserDefineManuel[select_fan].ToString();
                 Thumb_FanSpeed.Visibility = System.Windows.Visibility.Visible;
@@ -82,7 +81,7 @@ namespace itracker2
                 p.Margin = tt;
             }
 
-            else if (tmp_FanControlMode[select_fan] == (uint)FAN_CONTROL_MODE.MODE_TEMPERATURE)
+            else if (tmp_FanControlMode[select_fan] == (uint)Fan_Control_Type.TEMPERATURE)
             {
                 // These clamps write back into tmpUser_Fan_T, so the stored curve speeds change,
                 // not just what is displayed.
@@ -325,7 +324,7 @@ namespace itracker2
 
             if (Value == Fan_Manuel_Button)
             {
-                tmp_FanControlMode[_select_fan] = (uint)FAN_CONTROL_MODE.MODE_MANUEL;
+                tmp_FanControlMode[_select_fan] = (uint)Fan_Control_Type.MANUEL;
                 Fan_Manuel_Button.Visibility = System.Windows.Visibility.Hidden;
                 Fan_Temperature_Button.Visibility = System.Windows.Visibility.Visible;
                 Fan_Auto_Button.Visibility = System.Windows.Visibility.Visible;
@@ -423,7 +422,7 @@ namespace itracker2
             }
             else if (Value == Fan_Temperature_Button)
             {
-                tmp_FanControlMode[_select_fan] = (uint)FAN_CONTROL_MODE.MODE_TEMPERATURE;
+                tmp_FanControlMode[_select_fan] = (uint)Fan_Control_Type.TEMPERATURE;
                 Fan_Manuel_Button.Visibility = System.Windows.Visibility.Visible;
                 Fan_Temperature_Button.Visibility = System.Windows.Visibility.Hidden;
                 Fan_Auto_Button.Visibility = System.Windows.Visibility.Visible;
@@ -458,7 +457,7 @@ namespace itracker2
             }
             else if (Value == Fan_Auto_Button)
             {
-                tmp_FanControlMode[_select_fan] = (uint)FAN_CONTROL_MODE.MODE_AUTO;
+                tmp_FanControlMode[_select_fan] = (uint)Fan_Control_Type.AUTO;
                 Fan_Manuel_Button.Visibility = System.Windows.Visibility.Visible;
                 Fan_Temperature_Button.Visibility = System.Windows.Visibility.Visible;
                 Fan_Auto_Button.Visibility = System.Windows.Visibility.Hidden;
@@ -570,6 +569,40 @@ namespace itracker2
             {
                 bChangeShowFanNu = false;
             }
+        }
+
+        /// <summary>
+        /// Opens the fan choice, offering the fan that is not selected: main (0) or sub (1).
+        /// </summary>
+        private void OnSelectMultiFan(object sender, RoutedEventArgs e)
+        {
+            bt_ChoseFan.Content = (iSelectFan == 0) ? SSub : SMain;
+            selectionFan.Visibility = Visibility.Visible;
+            bt_ChoseFan.Focus();
+        }
+
+        private void OnSelectFan_LostFocus(object sender, RoutedEventArgs e)
+        {
+            selectionFan.Visibility = Visibility.Collapsed;
+        }
+
+        /// <summary>
+        /// Selects the offered fan and shows its own mode and values. Showing them goes through
+        /// OnClickFanMode with bChangeShowFanNu set, so it does not count as a change.
+        /// </summary>
+        private void OnSelectFan(object sender, RoutedEventArgs e)
+        {
+            iSelectFan = (iSelectFan == 0) ? 1 : 0;
+            _SelectFan.Content = bt_ChoseFan.Content;
+            selectionFan.Visibility = Visibility.Collapsed;
+
+            bChangeShowFanNu = true;
+            if (tmp_FanControlMode[iSelectFan] == (uint)Fan_Control_Type.MANUEL)
+                OnClickFanMode(Fan_Manuel_Button, null);
+            else if (tmp_FanControlMode[iSelectFan] == (uint)Fan_Control_Type.TEMPERATURE)
+                OnClickFanMode(Fan_Temperature_Button, null);
+            else
+                OnClickFanMode(Fan_Auto_Button, null);
         }
 
         /// <summary>

@@ -5,6 +5,17 @@ namespace itracker2 {
 			System.Threading.Thread.Sleep(1300);
 			s_Tune.ProfileSetting_wait.Visibility = System.Windows.Visibility.Collapsed;
 		}
+		/// <summary>
+		/// Enter ends the edit in a text box: focus moves on, so the box's LostFocus handler takes
+		/// the typed value. It runs before the hotkey boxes' own key handler.
+		/// </summary>
+		private void OnWindow_PreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e) {
+			System.Windows.Controls.TextBox box = System.Windows.Input.Keyboard.FocusedElement as System.Windows.Controls.TextBox;
+			if (e.Key == System.Windows.Input.Key.Enter && box != null) {
+				box.MoveFocus(new System.Windows.Input.TraversalRequest(System.Windows.Input.FocusNavigationDirection.Next));
+				e.Handled = true;
+			}
+		}
 		public void OnMouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e) {
 			base.OnMouseLeftButtonDown(e);
 			System.Windows.Point oPoint = System.Windows.Input.Mouse.GetPosition(this);
@@ -243,6 +254,22 @@ namespace itracker2 {
 				oTuneFan2Grid.Visibility = oTuneFan3Grid.Visibility =
 				oTuneFan4Grid.Visibility = System.Windows.Visibility.Visible;
 				tb_temperture_Input_1.Focus();
+			}
+		}
+		/// <summary>
+		/// While the temperature boxes are open for editing, a typed temperature is a pending
+		/// change: Apply and Cancel are enabled and Save As is disabled, as for the thumbs.
+		/// </summary>
+		private void OnFanTemperture_Value_Changed(object sender, System.Windows.Controls.TextChangedEventArgs e) {
+			if (FAN_SET_TEMPEATURE_Title.Text != SSetFanSpeed)
+				return;
+			bt_TunePage_Cancel.IsEnabled = true;
+			bt_TunePage_Cancel.Opacity = 1;
+			bt_TunePage_Apply.IsEnabled = true;
+			bt_TunePage_Apply.Opacity = 1;
+			if (bt_TunePage_SaveAs.IsEnabled) {
+				bt_TunePage_SaveAs.IsEnabled = false;
+				bt_TunePage_SaveAs.Opacity = 0.5;
 			}
 		}
 		/// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using NativeExecutableTunerCS;
 namespace itracker2
 {
 	public partial class tune : Window
@@ -13,8 +12,8 @@ namespace itracker2
             ushort USERDEFINED_MAX_COUNT = 5;
             ushort uFanNum = (ushort)fnGetFanNum(0);
             ushort tmpInx = 0;
-            // uFanInx is never changed in this method, so every fan lookup below reads the first
-            // fan. This matches iSelectFan_Detail being reset to 0 when the selector is shown.
+            // Every fan lookup below reads the fan chosen in the detail page's fan selector; it is
+            // reset to the first fan when the page is opened.
             uint uFanInx = 0;
 
             fnEnableMultiLevel(false);
@@ -40,14 +39,18 @@ namespace itracker2
                 Grid_Detail_MemorintTiming_Informtion.Visibility = Visibility.Collapsed;               
             }
 
-            // With two or more fans the selector is shown and reset to the first fan, its label is
-            // set to SMain, and selectionFan_Detail is collapsed. With one fan or none the
-            // selector stays hidden.
+            // With two or more fans the selector is shown and, unless it made this call, reset to
+            // the first fan with its label set to SMain; selectionFan_Detail is collapsed. With
+            // one fan or none the selector stays hidden.
             if (uFanNum >= 2)
             {
                 SelectFan_Detail.Visibility = Visibility.Visible;
-                _SelectFan_Detail.Content = SMain;
-                iSelectFan_Detail = 0;
+                if (sender != bt_ChoseFan_Detail)
+                {
+                    _SelectFan_Detail.Content = SMain;
+                    iSelectFan_Detail = 0;
+                }
+                uFanInx = (uint)iSelectFan_Detail;
                 selectionFan_Detail.Visibility = Visibility.Collapsed;
             }
             else
@@ -284,13 +287,13 @@ namespace itracker2
                 // User profiles keep a fan mode per fan. If the stored value matches none of
                 // AUTO_MODE, TEMP_MODE and MANUEL_MODE, no branch runs, and the mode text, the
                 // speed boxes and both fan grids keep whatever they showed before.
-                if (User_Fan_Mode.User1[uFanInx] == (uint)eFAN_CONTROL_MODE.AUTO_MODE)
+                if (User_Fan_Mode.User1[uFanInx] == (uint)Fan_Control_Type.AUTO)
                 {
                     tb_FanCtrolMode.Text = SAutoMode;
                     Grid_FanCotrol_Temperature_Value.Visibility = Visibility.Collapsed;
                     Grid_FanControl_Manuel.Visibility = Visibility.Collapsed;
                 }
-                else if (User_Fan_Mode.User1[uFanInx] == (uint)eFAN_CONTROL_MODE.TEMP_MODE)
+                else if (User_Fan_Mode.User1[uFanInx] == (uint)Fan_Control_Type.TEMPERATURE)
                 {
                     tb_FanCtrolMode.Text = STempMode;
                     Grid_FanCotrol_Temperature_Value.Visibility = Visibility.Visible;
@@ -351,7 +354,7 @@ namespace itracker2
                     tb_Value_FanControl_F0.Text = User_Fan_T[0, uFanInx].F0.ToString();
 
                 }
-                else if (User_Fan_Mode.User1[uFanInx] == (uint)eFAN_CONTROL_MODE.MANUEL_MODE)
+                else if (User_Fan_Mode.User1[uFanInx] == (uint)Fan_Control_Type.MANUEL)
                 {
                     tb_FanCtrolMode.Text = SManualMode;
                     Grid_FanCotrol_Temperature_Value.Visibility = Visibility.Collapsed;
@@ -406,13 +409,13 @@ namespace itracker2
                 tb_Value_MemoryTiming_14.Text = stUserDefineMemoryTimingArgs[tmpInx, 13].ToString();
 
 
-                if (User_Fan_Mode.User2[uFanInx] == (uint)eFAN_CONTROL_MODE.AUTO_MODE)
+                if (User_Fan_Mode.User2[uFanInx] == (uint)Fan_Control_Type.AUTO)
                 {
                     tb_FanCtrolMode.Text = SAutoMode;
                     Grid_FanCotrol_Temperature_Value.Visibility = Visibility.Collapsed;
                     Grid_FanControl_Manuel.Visibility = Visibility.Collapsed;
                 }
-                else if (User_Fan_Mode.User2[uFanInx] == (uint)eFAN_CONTROL_MODE.TEMP_MODE)
+                else if (User_Fan_Mode.User2[uFanInx] == (uint)Fan_Control_Type.TEMPERATURE)
                 {
                     tb_FanCtrolMode.Text = STempMode;
                     Grid_FanCotrol_Temperature_Value.Visibility = Visibility.Visible;
@@ -469,7 +472,7 @@ namespace itracker2
                     tb_Value_FanControl_F0.Text = User_Fan_T[tmpInx, uFanInx].F0.ToString();
 
                 }
-                else if (User_Fan_Mode.User2[uFanInx] == (uint)eFAN_CONTROL_MODE.MANUEL_MODE)
+                else if (User_Fan_Mode.User2[uFanInx] == (uint)Fan_Control_Type.MANUEL)
                 {
                     tb_FanCtrolMode.Text = SManualMode;
                     Grid_FanCotrol_Temperature_Value.Visibility = Visibility.Collapsed;
@@ -519,13 +522,13 @@ namespace itracker2
                 tb_Value_MemoryTiming_13.Text = stUserDefineMemoryTimingArgs[tmpInx, 12].ToString();
                 tb_Value_MemoryTiming_14.Text = stUserDefineMemoryTimingArgs[tmpInx, 13].ToString();
 
-                if (User_Fan_Mode.User3[uFanInx] == (uint)eFAN_CONTROL_MODE.AUTO_MODE)
+                if (User_Fan_Mode.User3[uFanInx] == (uint)Fan_Control_Type.AUTO)
                 {
                     tb_FanCtrolMode.Text = SAutoMode;
                     Grid_FanCotrol_Temperature_Value.Visibility = Visibility.Collapsed;
                     Grid_FanControl_Manuel.Visibility = Visibility.Collapsed;
                 }
-                else if (User_Fan_Mode.User3[uFanInx] == (uint)eFAN_CONTROL_MODE.TEMP_MODE)
+                else if (User_Fan_Mode.User3[uFanInx] == (uint)Fan_Control_Type.TEMPERATURE)
                 {
                     tb_FanCtrolMode.Text = STempMode;
                     Grid_FanCotrol_Temperature_Value.Visibility = Visibility.Visible;
@@ -581,7 +584,7 @@ namespace itracker2
                     tb_Value_FanControl_F0.Text = User_Fan_T[tmpInx, uFanInx].F0.ToString();
 
                 }
-                else if (User_Fan_Mode.User3[uFanInx] == (uint)eFAN_CONTROL_MODE.MANUEL_MODE)
+                else if (User_Fan_Mode.User3[uFanInx] == (uint)Fan_Control_Type.MANUEL)
                 {
                     tb_FanCtrolMode.Text = SManualMode;
                     Grid_FanCotrol_Temperature_Value.Visibility = Visibility.Collapsed;
@@ -629,13 +632,13 @@ namespace itracker2
                 tb_Value_MemoryTiming_13.Text = stUserDefineMemoryTimingArgs[tmpInx, 12].ToString();
                 tb_Value_MemoryTiming_14.Text = stUserDefineMemoryTimingArgs[tmpInx, 13].ToString();
 
-                if (User_Fan_Mode.User4[uFanInx] == (uint)eFAN_CONTROL_MODE.AUTO_MODE)
+                if (User_Fan_Mode.User4[uFanInx] == (uint)Fan_Control_Type.AUTO)
                 {
                     tb_FanCtrolMode.Text = SAutoMode;
                     Grid_FanCotrol_Temperature_Value.Visibility = Visibility.Collapsed;
                     Grid_FanControl_Manuel.Visibility = Visibility.Collapsed;
                 }
-                else if (User_Fan_Mode.User4[uFanInx] == (uint)eFAN_CONTROL_MODE.TEMP_MODE)
+                else if (User_Fan_Mode.User4[uFanInx] == (uint)Fan_Control_Type.TEMPERATURE)
                 {
                     tb_FanCtrolMode.Text = STempMode;
                     Grid_FanCotrol_Temperature_Value.Visibility = Visibility.Visible;
@@ -688,7 +691,7 @@ namespace itracker2
                     tb_Value_FanControl_F1.Text = User_Fan_T[tmpInx, uFanInx].F1.ToString();
                     tb_Value_FanControl_F0.Text = User_Fan_T[tmpInx, uFanInx].F0.ToString();
                 }
-                else if (User_Fan_Mode.User4[uFanInx] == (uint)eFAN_CONTROL_MODE.MANUEL_MODE)
+                else if (User_Fan_Mode.User4[uFanInx] == (uint)Fan_Control_Type.MANUEL)
                 {
                     tb_FanCtrolMode.Text = SManualMode;
                     Grid_FanCotrol_Temperature_Value.Visibility = Visibility.Collapsed;
@@ -701,6 +704,31 @@ namespace itracker2
 
             // The panel is shown only after all fields are set, whichever branch ran.
             detail.Visibility = Visibility.Visible;
+        }
+
+        /// <summary>
+        /// Opens the detail page's fan choice, offering the fan that is not shown.
+        /// </summary>
+        private void OnSelectMultiFan_Detail(object sender, RoutedEventArgs e)
+        {
+            bt_ChoseFan_Detail.Content = (iSelectFan_Detail == 0) ? SSub : SMain;
+            selectionFan_Detail.Visibility = Visibility.Visible;
+            bt_ChoseFan_Detail.Focus();
+        }
+
+        private void OnSelectFan_Detail_LostFocus(object sender, RoutedEventArgs e)
+        {
+            selectionFan_Detail.Visibility = Visibility.Collapsed;
+        }
+
+        /// <summary>
+        /// Shows the detail of the offered fan: the page is filled again for it.
+        /// </summary>
+        private void OnSelectFan_Detail(object sender, RoutedEventArgs e)
+        {
+            iSelectFan_Detail = (iSelectFan_Detail == 0) ? 1 : 0;
+            _SelectFan_Detail.Content = bt_ChoseFan_Detail.Content;
+            OnProfileManagement_DetailClick(sender, e);
         }
 
 	}

@@ -8,7 +8,6 @@ using CHARTXLib;
 
 using System.Windows.Controls;
 
-using SEC.ATIUTK;
 
 namespace itracker2
 {
@@ -65,7 +64,7 @@ namespace itracker2
 
             switch (tmpUIColor)
             {
-                case (long)uxUIColorState.AMD_UXCOLOR_YELLOW:
+                case UICOLOR.UI_YELLOW:
                     stay_bg_y.Visibility = Visibility.Visible;
                     Y.Visibility = Y1.Visibility = Y2.Visibility = Y3.Visibility = Y4.Visibility = Y5.Visibility = Y6.Visibility = Y7.Visibility = Y8.Visibility = Y11.Visibility = Visibility.Visible;
                     mode_stay_Y.Visibility = Visibility.Visible;
@@ -78,7 +77,7 @@ namespace itracker2
                     break;
 
 
-                case (long)uxUIColorState.AMD_UXCOLOR_RED:
+                case UICOLOR.UI_RED:
                     stay_bg_r.Visibility = Visibility.Visible;
                     R.Visibility = R1.Visibility = R2.Visibility = R3.Visibility = R4.Visibility = R5.Visibility = R6.Visibility = R7.Visibility = R8.Visibility = R11.Visibility = Visibility.Visible;
                     mode_stay_R.Visibility = Visibility.Visible;
@@ -93,7 +92,7 @@ namespace itracker2
                     break;
 
 
-                case (long)uxUIColorState.AMD_UXCOLOR_GREEN:
+                case UICOLOR.UI_GREEN:
 
                     stay_bg_g.Visibility = Visibility.Visible;
                     G.Visibility = G1.Visibility = G2.Visibility = G3.Visibility = G4.Visibility = G5.Visibility = G6.Visibility = G7.Visibility = G8.Visibility = G11.Visibility = Visibility.Visible;
@@ -106,7 +105,7 @@ namespace itracker2
                     break;
 
 
-                case (long)uxUIColorState.AMD_UXCOLOR_BLUE:
+                case UICOLOR.UI_BLUE:
 
 
                     stay_bg_b.Visibility = Visibility.Visible;
@@ -123,7 +122,7 @@ namespace itracker2
 
 
                 // Gray has no stay_bg element, so no stay background is shown for it.
-                case (long)uxUIColorState.AMD_UXCOLOR_GRAY:
+                case UICOLOR.UI_GRAY:
 
                     GRAY.Visibility = GRAY1.Visibility = GRAY2.Visibility = GRAY3.Visibility = GRAY4.Visibility = GRAY5.Visibility = GRAY6.Visibility = GRAY7.Visibility = GRAY8.Visibility = GRAY11.Visibility = Visibility.Visible;
                     mode_stay_GRAY.Visibility = Visibility.Visible;
@@ -147,7 +146,7 @@ namespace itracker2
                     MonitorWindow.R.Visibility = Visibility.Visible;
                     MonitorWindow.R1.Visibility = Visibility.Visible;
 
-                    tmpUIColor = (long)uxUIColorState.AMD_UXCOLOR_RED;
+                    tmpUIColor = UICOLOR.UI_RED;
 
                     break;
             }
@@ -283,27 +282,27 @@ namespace itracker2
 
             if (appBtn == bt_UI_yellow)
             {
-                tmpUIColor = (long)uxUIColorState.AMD_UXCOLOR_YELLOW;
+                tmpUIColor = UICOLOR.UI_YELLOW;
 
             }
             else if (appBtn == bt_UI_green)
             {
-                tmpUIColor = (long)uxUIColorState.AMD_UXCOLOR_GREEN;
+                tmpUIColor = UICOLOR.UI_GREEN;
 
             }
             else if (appBtn == bt_UI_red)
             {
-                tmpUIColor = (long)uxUIColorState.AMD_UXCOLOR_RED;
+                tmpUIColor = UICOLOR.UI_RED;
 
             }
             else if (appBtn == bt_UI_blue)
             {
-                tmpUIColor = (long)uxUIColorState.AMD_UXCOLOR_BLUE;
+                tmpUIColor = UICOLOR.UI_BLUE;
 
             }
             else if (appBtn == bt_UI_gray)
             {
-                tmpUIColor = (long)uxUIColorState.AMD_UXCOLOR_GRAY;
+                tmpUIColor = UICOLOR.UI_GRAY;
 
             }
 

@@ -164,10 +164,10 @@ namespace itracker2
 
 
         /// <summary>
-        /// Any key in a name box marks the profiles as changed. In save-as mode only Quit is
+        /// Any change in a name box marks the profiles as changed. In save-as mode only Quit is
         /// hidden, and Save and Cancel are left as they are.
         /// </summary>
-        private void OnChangeUserName(object sender, KeyEventArgs e)
+        private void OnChangedUserName(object sender, TextChangedEventArgs e)
         {
             if (bSaveAsPageRun == false)
             {

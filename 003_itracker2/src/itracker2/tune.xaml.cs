@@ -61,9 +61,7 @@ namespace itracker2 {
         private uint[] tmp_FanControlMode = new uint[3];
         private uint[] g_FanControlMode = new uint[3];
         private long uProfileShowLevel = (long)2;
-        private string[] UserName = new string[4];
         private string[] ModelName = new string[4];
-        private string[] stHOTKey = new string[8];
         private Slider_DataDefine C_SD_FanM = new Slider_DataDefine();
         private Slider_DataDefine C_SD_FanT = new Slider_DataDefine();
         private Slider_DataDefine C_SD_VoltageG_2D = new Slider_DataDefine();
