@@ -149,5 +149,13 @@ namespace CHARTXLib
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(49)]
         public virtual extern short GetCurrentIndex();
+        public virtual extern event _DChartXEvents_LFTChangedEventHandler LFTChanged;
+        public virtual extern event _DChartXEvents_LWTChangedEventHandler LWTChanged;
+        public virtual extern event _DChartXEvents_UFTChangedEventHandler UFTChanged;
+        public virtual extern event _DChartXEvents_UWTChangedEventHandler UWTChanged;
+        public virtual extern event _DChartXEvents_SelectedDataEventHandler SelectedData;
+        public virtual extern event _DChartXEvents_OnSelectDateEventHandler OnSelectDate;
+        public virtual extern event _DChartXEvents_OnNextSectionEventHandler OnNextSection;
+        public virtual extern event _DChartXEvents_OnPrevSectionEventHandler OnPrevSection;
     }
 }

@@ -465,9 +465,13 @@ namespace CHARTXLib {
         }
         
         public void Dispose() {
-            // Finalize is run explicitly first. SuppressFinalize then stops the runtime from
-            // running it a second time for this instance.
-            this.Finalize();
+            // Unadvises every sink still advised and releases the connection point.
+            if ((this.m_ConnectionPoint != null)) {
+                foreach (_DChartXEvents_SinkHelper helper in this.m_aEventSinkHelpers) {
+                    this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                }
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+            }
             System.GC.SuppressFinalize(this);
         }
     }
