@@ -484,8 +484,8 @@ namespace itracker
             {
                 g_monitor_timer = g_monitor_timer_2D;
             }
-            tmp_boot_mini = (UInt16)(g_boot_mini = stConfigSetting.g_boot_mini);
-            tmp_3D_mini = (UInt16)(g_3D_mini = stConfigSetting.g_3D_mini);
+            tmp_boot_mini = g_boot_mini = stConfigSetting.g_boot_mini;
+            tmp_3D_mini = g_3D_mini = stConfigSetting.g_3D_mini;
             tmp_WarningDisable_3D = g_WarningDisable_3D = stConfigSetting.g_WarningDisable_3D;
             tmp_Warn_Voltage_range = g_Warn_Voltage_range = (UInt16)stConfigSetting.g_Warn_Voltage_range;
             tmp_Warn_Temp_GPU_Value = g_Warn_Temp_GPU_Value = (UInt16)stConfigSetting.g_Warn_Temp_GPU_Value;

@@ -6,7 +6,6 @@ using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Security.Principal;
 using System.Security.Cryptography.X509Certificates;
-using DscMgr;
 
 namespace itracker
 {

@@ -15,9 +15,6 @@ using System.Resources;
 //---------------------------------------
 using Microsoft.Win32; //Get Desktop Path and open dialog
 
-using CADDIS_Components.Serializer;
-using WinIOLib;
-
 using Button = System.Windows.Controls.Button;
 
 namespace itracker

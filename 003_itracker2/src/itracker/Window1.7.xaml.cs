@@ -7,6 +7,7 @@ using System.Windows.Threading;
 using System.Windows.Interop;
 using System.Windows.Input;
 using System.Security.Principal;
+using itracker2;
 
 namespace itracker
 {

@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Windows.Interop;
 using System.IO;
 using Microsoft.Win32;
+using itracker2;
 
 
 
@@ -98,6 +99,7 @@ namespace itracker
         private ushort tmp_Warn_Voltage_range = 10;
         private ushort tmp_Warn_Temp_GPU_Value = 95;
         private ushort tmp_Warn_Temp_Memory_Value = 95;
+        private ushort tmp_Warn_Fan_GPU_Value;
         private bool tmp_Warn_PCIE = true;
         private bool tmp_Warn_VCC = true;
         private bool tmp_Warn_VCore = true;
@@ -114,6 +116,7 @@ namespace itracker
         private ushort g_Warn_Voltage_range = 10;
         private ushort g_Warn_Temp_GPU_Value = 95;
         private ushort g_Warn_Temp_Memory_Value = 95;
+        private ushort g_Warn_Fan_GPU_Value;
         private bool g_Warn_PCIE = true;
         private bool g_Warn_VCC = true;
         private bool g_Warn_VCore = true;

@@ -5,7 +5,6 @@ using System.Windows.Controls.Primitives;
 using System.Drawing.Imaging;
 using System.Windows.Threading;
 using System.Threading;
-using Cooler;
 using itracker;
 
 namespace itracker
