@@ -532,8 +532,8 @@ namespace itracker2 {
 				System.Windows.Point oPoint = e.GetPosition(this);
 				System.Windows.Controls.Button oButton = (System.Windows.Controls.Button)sender;
 				System.Windows.Thickness rt = oButton.Margin;
-				// All values from this handler are written to entry 0 of tmpUser_Fan_T.
-				int iTune = 0;
+				// All values from this handler are written to the selected fan's entry of tmpUser_Fan_T.
+				int iTune = iSelectFan;
 				rt.Left += (oPoint.X - BeforePoint.X);
 				// The thumb moves from −13 to track width − 29, and its value is measured from −13
 				// over a span of track width − 16. With width 200, dMin 0 and dMax 100, Left 33
@@ -613,7 +613,7 @@ namespace itracker2 {
 				System.Windows.Point oPoint = e.GetPosition(this);
 				System.Windows.Controls.Button oButton = (System.Windows.Controls.Button)sender;
 				System.Windows.Thickness rt = oButton.Margin;
-				int iTune = 0;
+				int iTune = iSelectFan;
 				rt.Left += (oPoint.X - BeforePoint.X);
 				// These thumbs range from 34 to track width + 19, a span of track width − 15. With
 				// width 200, dMin 0 and dMax 100, Left 71 gives 37 * 100 / 185 = 20.

@@ -295,13 +295,13 @@ namespace itracker2
         }
 
         /// <summary>
-        /// Shows the curve speed for the hovered point. Buttons t1_1 to t1_4 map to F0 to F3,
-        /// always of fan 0.
+        /// Shows the curve speed for the hovered point. Buttons t1_1 to t1_4 map to F0 to F3 of
+        /// the selected fan.
         /// </summary>
         void OnTempertureBTMouseEnter(System.Object sender, System.Windows.Input.MouseEventArgs e)
         {
             System.Windows.Controls.Button tb = ((System.Windows.Controls.Button)(sender));
-            int nIndex = 0;
+            int nIndex = iSelectFan;
 
 
             if (tb == but_t1_4)

@@ -164,11 +164,13 @@ namespace itracker2
 
 
         /// <summary>
-        /// Any change in a name box marks the profiles as changed. In save-as mode only Quit is
-        /// hidden, and Save and Cancel are left as they are.
+        /// Typing in a name box (not the code filling it) marks the profiles as changed. In
+        /// save-as mode only Quit is hidden, and Save and Cancel are left as they are.
         /// </summary>
         private void OnChangedUserName(object sender, TextChangedEventArgs e)
         {
+            if (!((TextBox)sender).IsKeyboardFocused)
+                return;
             if (bSaveAsPageRun == false)
             {
                 if (bt_ProfileManage_Save.IsEnabled == false)
