@@ -15,7 +15,8 @@
  * library is loaded and read back. The readings follow what was last applied: the 2D clocks and
  * voltages of the applied profile, a GPU temperature that follows its clock, a fan speed that
  * follows the profile's fan setting. The BIOS tool (APP) dumps and takes a 64 KiB image and
- * answers 0 = success. Multi-card and dual-BIOS queries answer no.
+ * answers 0 = success. The card has a hardware dual BIOS: fnIsSupportDualBIOS answers yes, and
+ * the software dual-BIOS, safe-mode and multi-card queries answer no.
  *
  * Build: see build.sh beside this file.
  */
@@ -230,7 +231,7 @@ EXPORT UINT CALL fnGetVenderID(UINT device) { return device < CARD_COUNT ? 0x123
 EXPORT UINT CALL fnGetSSID(UINT device) { return device < CARD_COUNT ? 0x0001 : 0; }
 EXPORT BOOL CALL fnIsSupportVDDCI(UINT device) { return FALSE; }
 EXPORT UINT CALL fnGetFanNum(unsigned short device) { return device < CARD_COUNT ? FAN_COUNT : 0; }
-EXPORT BOOL CALL fnIsSupportDualBIOS(UINT device) { return FALSE; }
+EXPORT BOOL CALL fnIsSupportDualBIOS(UINT device) { return device < CARD_COUNT; }
 EXPORT BOOL CALL fnIsSupportSWDualBIOS(UINT device) { return FALSE; }
 EXPORT BOOL CALL fnIsInSafeBIOSMode(UINT device) { return FALSE; }
 EXPORT BOOL CALL fnChangeBIOSMode(UINT mode, UINT device) { return device < CARD_COUNT; }
