@@ -647,13 +647,13 @@ namespace itracker2
                 }
 
                 // Mode 2 is manual, 4 is temperature-based, and every other value selects auto.
-                // Only fan 0 decides which one. Raising Click runs that button's own handler, so
-                // the fan panel matches the restored mode.
-                if (tmp_FanControlMode[0] == 2)
+                // The selected fan's own mode decides: raising Click runs OnClickFanMode, which
+                // sets that mode on iSelectFan, so the fan panel matches the restored mode.
+                if (tmp_FanControlMode[iSelectFan] == 2)
                 {
                     Fan_Manuel_Button.RaiseEvent(new System.Windows.RoutedEventArgs(System.Windows.Controls.Primitives.ButtonBase.ClickEvent));
                 }
-                else if (tmp_FanControlMode[0] == 4)
+                else if (tmp_FanControlMode[iSelectFan] == 4)
                 {
                     Fan_Temperature_Button.RaiseEvent(new System.Windows.RoutedEventArgs(System.Windows.Controls.Primitives.ButtonBase.ClickEvent));
                 }
