@@ -146,7 +146,6 @@ static iTracker2_Setting setting = { FALSE, FALSE, FALSE, FALSE, FALSE, 0, 1 };
 static Config_Setting config = { FALSE, FALSE, FALSE, FALSE, FALSE, FALSE, FALSE, FALSE, FALSE, FALSE,
     4, 5, 15, 10, 90, 90, 1000 };
 static VGAMonitorData monitor_data;
-static BOOL monitor_stored = FALSE;
 static FUNCTION_SUPPORT monitor_items[CARD_COUNT];
 static UINT root_data;
 static UINT reboot_mode;
@@ -469,11 +468,12 @@ EXPORT BOOL CALL fnSetMonitorTimer(unsigned short seconds)
     return TRUE;
 }
 
-/* Nothing is kept until the program first stores its monitor settings. */
+/*
+ * The record held, zeroed until the program first stores its monitor settings. Its item count
+ * (0 then) differs from the items the program builds, which makes the program set up the order.
+ */
 EXPORT BOOL CALL VGA_GetMonitorSetting(VGAMonitorData *data)
 {
-    if (!monitor_stored)
-        return FALSE;
     *data = monitor_data;
     return TRUE;
 }
@@ -481,7 +481,6 @@ EXPORT BOOL CALL VGA_GetMonitorSetting(VGAMonitorData *data)
 EXPORT BOOL CALL VGA_StoreMonitorSetting(VGAMonitorData data)
 {
     monitor_data = data;
-    monitor_stored = TRUE;
     return TRUE;
 }
 

@@ -119,6 +119,8 @@ namespace itracker2
             LineColor[9] = System.Drawing.Color.FromArgb(0, 59, 255);
             LineColor[10] = System.Drawing.Color.FromArgb(125, 125, 125);
             LineColor[11] = System.Drawing.Color.FromArgb(229, 229, 229);
+            for (int mark = 0; mark < colorMarks.Length; mark++)
+                colorMarks[mark].Source = Placeholder(new SolidColorBrush(Color.FromRgb(LineColor[mark].R, LineColor[mark].G, LineColor[mark].B)));
         }
         #endregion Constructor
 
