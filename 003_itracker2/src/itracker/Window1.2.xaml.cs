@@ -235,6 +235,7 @@ namespace itracker
                 C_SD_VoltageM_2D.dMin = stVgaOPInfo[iCard].VOLTAGE[(1 * 27) + 4];
                 C_SD_VoltageM_2D.dKeyinStep = stVgaOPInfo[iCard].VOLTAGE[(1 * 27) + 6];
                 C_SD_VoltageM_2D.dMouseStep = stVgaOPInfo[iCard].VOLTAGE[(1 * 27) + 6] * 10;
+                gap = 0;
                 if (stVgaOPInfo[iCard].VOLTAGE[(1 * 27) + 2] > 1)
                 {
                     gap = 4;
@@ -250,6 +251,7 @@ namespace itracker
                 C_SD_ClockG_2D.dMin = stVgaOPInfo[iCard].CLOCK[(0 * 27) + 4];
                 C_SD_ClockG_2D.dKeyinStep = stVgaOPInfo[iCard].CLOCK[(0 * 27) + 6];
                 C_SD_ClockG_2D.dMouseStep = stVgaOPInfo[iCard].CLOCK[(0 * 27) + 6] * 10;
+                gap = 0;
                 if (stVgaOPInfo[iCard].CLOCK[2] > 1)
                 {
                     gap = 4;
@@ -266,6 +268,7 @@ namespace itracker
                 C_SD_ClockM_2D.dMin = stVgaOPInfo[iCard].CLOCK[(1 * 27) + 4];
                 C_SD_ClockM_2D.dKeyinStep = stVgaOPInfo[iCard].CLOCK[(1 * 27) + 6];
                 C_SD_ClockM_2D.dMouseStep = stVgaOPInfo[iCard].CLOCK[(1 * 27) + 6] * 10;
+                gap = 0;
                 if (stVgaOPInfo[iCard].CLOCK[(1 * 27) + 2] > 1)
                 {
                     gap = 4;
@@ -283,6 +286,7 @@ namespace itracker
                 C_SD_ClockS_2D.dMin = stVgaOPInfo[iCard].CLOCK[(2 * 27) + 4];
                 C_SD_ClockS_2D.dKeyinStep = stVgaOPInfo[iCard].CLOCK[(2 * 27) + 6];
                 C_SD_ClockS_2D.dMouseStep = stVgaOPInfo[iCard].CLOCK[(2 * 27) + 6] * 10;
+                gap = 0;
                 if (stVgaOPInfo[iCard].CLOCK[(2 * 27) + 2] > 1)
                 {
                     gap = 4;
@@ -307,10 +311,10 @@ namespace itracker
                 C_SD_ClockS_3D.dKeyinStep = 5.0;
                 C_SD_ClockS_3D.dMouseStep = 10.0;
 
-                C_SD_ClockS_2D.dMax = 3000.0;
-                C_SD_ClockS_2D.dMin = 300.0;
-                C_SD_ClockS_2D.dKeyinStep = 5.0;
-                C_SD_ClockS_2D.dMouseStep = 10.0;
+                C_SD_ClockG_2D.dMax = 3000.0;
+                C_SD_ClockG_2D.dMin = 300.0;
+                C_SD_ClockG_2D.dKeyinStep = 5.0;
+                C_SD_ClockG_2D.dMouseStep = 10.0;
                 C_SD_ClockG_3D.dMax = 4000.0;
                 C_SD_ClockG_3D.dMin = 400.0;
                 C_SD_ClockG_3D.dKeyinStep = 5.0;
@@ -506,7 +510,7 @@ namespace itracker
             C_SD_Warn_Voltage.dMouseStep = 5.0;
 
             Warning_Voltage_SliderThumb.Content = g_Warn_Voltage_range.ToString() + "%";
-            range = 12 * g_Warn_Voltage_range / 100;
+            range = 12.0 * g_Warn_Voltage_range / 100.0;
             ttt = range.ToString("0.00");
             Range_PCIE.Text = ttt + "V";
             // The warning margin is a percentage of the nominal rail. For example, 10% of 3.3

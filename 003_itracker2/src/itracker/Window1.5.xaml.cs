@@ -699,7 +699,7 @@ namespace itracker
                     //warning voltage range process.
                     uint powerPlayIdx = 0;
                     tmp_Warn_Voltage_range = (ushort)dFanMValue;
-                    double temp_calllate = 12 * tmp_Warn_Voltage_range / 100;
+                    double temp_calllate = 12.0 * tmp_Warn_Voltage_range / 100;
                     string tmp_str = temp_calllate.ToString("0.00");
                     Range_PCIE.Text = tmp_str + "V";
                     // 3.3 V is scaled by the percentage, so 110% shows 3.63V.
