@@ -267,6 +267,17 @@ namespace itracker
             tmp_Warn_Temp_Memory_Value = g_Warn_Temp_Memory_Value;
             tmp_Warn_Fan_GPU_Value = g_Warn_Fan_GPU_Value;
 
+            switch_Mini_ITrack_Boot.Visibility = tmp_boot_mini ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+            switch_Disable_Warning_When_3D.Visibility = tmp_WarningDisable_3D ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+            switch_Mini_iTrack_3D.Visibility = tmp_3D_mini ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+            switch_Wanring_PCIE.Visibility = tmp_Warn_PCIE ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+            switch_Wanring_VCC.Visibility = tmp_Warn_VCC ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+            switch_Wanring_FBVDDQ.Visibility = tmp_Warn_FBVDDQ ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+            switch_Wanring_VCore.Visibility = tmp_Warn_VCore ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+            switch_Wanring_T_GPU.Visibility = tmp_Warn_TG ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+            switch_Wanring_T_Memory.Visibility = tmp_Warn_TM ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+            switch_Wanring_Fan_GPU.Visibility = tmp_Warn_FanSpeed_G ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+
             // Moves the warning slider thumbs back to match the restored values; this must run
             // after the copies above, or the thumbs would show the discarded values.
             SetWarnThumbLocation(0);
