@@ -126,9 +126,8 @@ namespace itracker
             DrawBackgroundAndGrid();
 
             int iNum = 0;
-            // The thread is never made a background thread and its loop has no exit, so it keeps
-            // running after the window closes; clearing IsRunning only switches it to 20-second
-            // sleeps.
+            // The thread is a background thread, so it does not keep the process alive; its loop
+            // has no exit, and clearing IsRunning only switches it to 20-second sleeps.
             Thread t = new Thread(delegate()
             {
                 while (true)
@@ -181,6 +180,7 @@ namespace itracker
                 }
             });
             t.Name = "Data Update";
+            t.IsBackground = true;
             t.Start();
             monitor.SizeChanged += new SizeChangedEventHandler(Canvas_SizeChanged);
             // Runs once by hand so X positions are set before the first SizeChanged; sender and
