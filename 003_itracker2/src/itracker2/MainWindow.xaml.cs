@@ -243,10 +243,10 @@ namespace itracker2
 
                     name_size = 0;
                     // Names are UTF-16 and end at the first pair of zero bytes. For "AB" stored as
-                    // 41 00 42 00 00 00, the loop stops at index 3, which rounds up to 4 and
-                    // decodes to "AB". Without the rounding, an odd length would split the last
+                    // 41 00 42 00 00 00, the loop checks whole code units and stops at index 4,
+                    // which decodes to "AB". Without the rounding, an odd length would split the last
                     // code unit.
-                    for (; name_size < 64; name_size++)
+                    for (; name_size < 64; name_size += 2)
                     {
                         if (bUserDefName[name_size] == 0 && bUserDefName[name_size + 1] == 0)
                         {
