@@ -258,6 +258,8 @@ namespace itracker2
             /////////////////////////////////////////////////////////////
             bt_PM_Optimized.Visibility = bt_PM_Gaming.Visibility = bt_PM_PowerSaving.Visibility = bt_PM_Default.Visibility
                 = bt_PM_User1.Visibility = bt_PM_User2.Visibility = bt_PM_User3.Visibility = bt_PM_User4.Visibility = Visibility.Visible;
+            s01.Visibility = s02.Visibility = s03.Visibility = s04.Visibility = s05.Visibility = s06.Visibility
+                = s07.Visibility = s08.Visibility = Visibility.Visible;
 
 
             // Click한 항목's 테두리 숨김
