@@ -504,7 +504,7 @@ EXPORT BOOL CALL fnStoreLogPath(const unsigned char *path)
     return TRUE;
 }
 
-/* The buffers are the caller's: 24 bytes at the least. */
+/* The buffers are the caller's: 64 bytes. */
 EXPORT BOOL CALL fnGetModelName(unsigned char *name, UINT device)
 {
     if (device >= CARD_COUNT)

@@ -415,14 +415,14 @@ namespace itracker
             }
         
 
-            Byte[] byteChar = new Byte[32];
+            Byte[] byteChar = new Byte[64];
 
             Int32 j = 0;
 
             try
             {
                 // The buffer is handed over by reference to its first byte, so the callee writes
-                // into this 32-byte array in place; it must not write past 32 bytes.
+                // into this 64-byte array in place; it must not write past 64 bytes.
                 fnGetModelName(ref byteChar[0], gSelectDeviceNum);
             }
             catch
@@ -431,7 +431,7 @@ namespace itracker
                 Application.Current.Shutdown();
             }
             // Finds the first zero byte so the name is cut at its terminator; if no zero byte
-            // appears, j ends at 32 and the whole buffer is decoded. For example, bytes
+            // appears, j ends at 64 and the whole buffer is decoded. For example, bytes
             // 'G','T','X',0,... give j = 3 and a three-character name.
             for (j = 0; j < byteChar.Length; j++)
             {

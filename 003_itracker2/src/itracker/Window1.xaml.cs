@@ -563,12 +563,12 @@ namespace itracker
             this.Vcore_Value.Text = ((float)VgaProfileSetting[0].Defaulted_Setting[8] / 1000).ToString("0.000") + "V";
             this.FBVDDQ_Vaule.Text = ((float)VgaProfileSetting[0].Defaulted_Setting[9] / 1000).ToString("0.000") + "V";
 
-            ModelNameTmp = new byte[32];
+            ModelNameTmp = new byte[64];
             iModelLength = 0;
             try
             {
-                // Up to 32 bytes are read and cut at the first zero byte; a name without one uses
-                // all 32 bytes.
+                // Up to 64 bytes are read and cut at the first zero byte; a name without one uses
+                // all 64 bytes.
                 fnGetModelName(ref ModelNameTmp[0], gSelectDeviceNum);
             }
             catch

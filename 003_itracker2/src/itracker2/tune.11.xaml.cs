@@ -285,7 +285,7 @@ namespace itracker2
         public bool fnStoneVGAMonitorData()
         {
             // Written back as UTF-16, the same encoding fnGetVGAMonitorData reads.
-            byte[] a = Encoding.Unicode.GetBytes(sLogPath);
+            byte[] a = Encoding.Unicode.GetBytes(sLogPath + "\0");
             fnStoreLogPath(ref a[0]);
             return VGA_StoreMonitorSetting(stVgaMonitorData);
         }
@@ -886,7 +886,7 @@ namespace itracker2
 
 
 
-                byte[] cardName = new byte[24];
+                byte[] cardName = new byte[64];
                 int j = 0;
                 uint k = 0;
 
