@@ -27,7 +27,7 @@ namespace itracker2
 
             UInt16 VGAFunctionNum = (UInt16)fnGetFanNum(ucChipSelect);
             int iPageSelect = 0;
-            VGAFunctionNum = 1;
+            VGAFunctionNum = (UInt16)fnGetFanNum(ucChipSelect);
             VGAClock_Mode Tempargs;
             Tempargs = new VGAClock_Mode();
 
@@ -80,8 +80,8 @@ namespace itracker2
                     VgaProfileSetting[ucChipSelect].UserDefined1_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_VALTAGE] = g_UserClock[g_UserPorfile_num].uValtage;
                     VgaProfileSetting[ucChipSelect].UserDefined1_Setting[g_UserPorfile_num * ustep + (int)VGADefaultProfileElements.ULONG_IDEFAULT_USER_MVALTAGE] = g_UserClock[g_UserPorfile_num].uMValtage;
                 }
-                // VGAFunctionNum was set to 1 above, so only fan 0's mode and settings are copied
-                // into the slot.
+                // VGAFunctionNum holds chip 0's fan count, so every fan's mode and settings are
+                // copied into the slot.
                 for (uint f_iFan = 0; f_iFan < VGAFunctionNum; f_iFan++)
                 {
                     User_Fan_Mode.User1[f_iFan] = g_FanControlMode[f_iFan];
@@ -336,10 +336,9 @@ namespace itracker2
                     try
                     {
                         // The name is passed as UTF-16 bytes by reference to the first byte.
-                        // GetBytes adds no terminator or byte-order mark, so "Game" becomes 8
-                        // bytes. An empty name gives a zero-length array, and temp[0] then throws
-                        // inside this try, which ends in the failure path below.
-                        byte[] temp = System.Text.UnicodeEncoding.Unicode.GetBytes(UserName[iPageSelect]);
+                        // GetBytes adds no byte-order mark, and the name gets a terminating zero,
+                        // so "Game" becomes 10 bytes and an empty name 2.
+                        byte[] temp = System.Text.UnicodeEncoding.Unicode.GetBytes(UserName[iPageSelect] + "\0");
                         // The slot index is iPageSelect * 3 + iFan, so each custom slot owns three
                         // consecutive indices. For example, slot 2 (iPageSelect 1) with fan 1
                         // gives 4. A fan index of 3 or more would land in the next slot's range.
