@@ -77,6 +77,7 @@ namespace itracker2
                 this.C_SD_VoltageM_2D.dMin = (double)stVgaOPInfo[iCard].VOLTAGE[31];
                 this.C_SD_VoltageM_2D.dKeyinStep = (double)stVgaOPInfo[iCard].VOLTAGE[33];
                 this.C_SD_VoltageM_2D.dMouseStep = (double)stVgaOPInfo[iCard].VOLTAGE[33] * 10.0;
+                uShift = 0;
                 if(stVgaOPInfo[iCard].VOLTAGE[29] > 1)
                 {
                     uShift = 4;
@@ -109,6 +110,7 @@ namespace itracker2
                 this.C_SD_ClockS_2D.dMin = (double)stVgaOPInfo[iCard].VOLTAGE[58];
                 this.C_SD_ClockS_2D.dKeyinStep = (double)stVgaOPInfo[iCard].VOLTAGE[60];
                 this.C_SD_ClockS_2D.dMouseStep = (double)stVgaOPInfo[iCard].VOLTAGE[60] * 10.0;
+                uShift = 0;
                 if(stVgaOPInfo[iCard].VOLTAGE[56] > 1)
                 {
                     uShift = 4;
@@ -143,6 +145,7 @@ namespace itracker2
                 this.C_SD_ClockG_2D.dMin = (double)stVgaOPInfo[iCard].CLOCK[4];
                 this.C_SD_ClockG_2D.dKeyinStep = (double)stVgaOPInfo[iCard].CLOCK[6];
                 this.C_SD_ClockG_2D.dMouseStep = (double)stVgaOPInfo[iCard].CLOCK[6] * 10.0;
+                uShift = 0;
                 if(stVgaOPInfo[iCard].CLOCK[2] > 1)
                 {
                     uShift = 4;
@@ -159,6 +162,7 @@ namespace itracker2
                 this.C_SD_ClockM_2D.dMin = (double)stVgaOPInfo[iCard].CLOCK[31];
                 this.C_SD_ClockM_2D.dKeyinStep = (double)stVgaOPInfo[iCard].CLOCK[33];
                 this.C_SD_ClockM_2D.dMouseStep = (double)stVgaOPInfo[iCard].CLOCK[33] * 10.0;
+                uShift = 0;
                 if(stVgaOPInfo[iCard].CLOCK[29] > 1)
                 {
                     uShift = 4;
@@ -175,6 +179,7 @@ namespace itracker2
                 this.C_SD_ClockS_2D.dMin = (double)stVgaOPInfo[iCard].CLOCK[58];
                 this.C_SD_ClockS_2D.dKeyinStep = (double)stVgaOPInfo[iCard].CLOCK[60];
                 this.C_SD_ClockS_2D.dMouseStep = (double)stVgaOPInfo[iCard].CLOCK[60] * 10.0;
+                uShift = 0;
                 if(stVgaOPInfo[iCard].CLOCK[56] > 1)
                 {
                     uShift = 4;
