@@ -646,7 +646,10 @@ namespace itracker
                 dFanMValue = SD_Select_DF.dMin;
             }
             // The margin is recomputed from the value with the voltage track width.
-            currentMargin.Left = (dFanMValue - SD_Select_DF.dMin) * (Voltage_GPU_SliderSet.Width - btRepSlider.Width + 1) / (SD_Select_DF.dMax - SD_Select_DF.dMin);
+            if (SD_Select_DF.dMax - SD_Select_DF.dMin > 0)
+                currentMargin.Left = (dFanMValue - SD_Select_DF.dMin) * (Voltage_GPU_SliderSet.Width - btRepSlider.Width + 1) / (SD_Select_DF.dMax - SD_Select_DF.dMin);
+            else
+                currentMargin.Left = 0;
             btRepSlider.Margin = currentMargin;
             btRepSlider.Content = dFanMValue;
             //select index

@@ -69,9 +69,12 @@ namespace itracker
 
             // Maps the value linearly onto the free track width (track width minus thumb width
             // plus one). Example: dMin 0, dMax 100, track 200, thumb 21 gives 180 pixels of
-            // travel, so a value of 50 lands at Left 90. This divides by (dMax - dMin), so a
-            // slider with dMax equal to dMin has no usable position.
-            f.Left = (dFanMValue - SD_Select_DF.dMin) * (Clock_GPU_SliderSet.Width - btRepSlider.Width + 1) / (SD_Select_DF.dMax - SD_Select_DF.dMin);
+            // travel, so a value of 50 lands at Left 90. A slider with dMax equal to dMin puts
+            // the thumb at the start.
+            if (SD_Select_DF.dMax - SD_Select_DF.dMin > 0)
+                f.Left = (dFanMValue - SD_Select_DF.dMin) * (Clock_GPU_SliderSet.Width - btRepSlider.Width + 1) / (SD_Select_DF.dMax - SD_Select_DF.dMin);
+            else
+                f.Left = 0;
 
             // Caps the left margin at the end of the track so rounding at dMax cannot push the
             // thumb past its right edge.

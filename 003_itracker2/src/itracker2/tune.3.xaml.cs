@@ -219,7 +219,10 @@ namespace itracker2
                 i = (int)SD_Select_DF.dMax;
             else if (i <= SD_Select_DF.dMin)
                 i = (int)SD_Select_DF.dMin;
-            tt5.Left = (i - SD_Select_DF.dMin) * (Slider_Clock_GPU.Width - p5.Width + 1) / (SD_Select_DF.dMax - SD_Select_DF.dMin);
+            if (SD_Select_DF.dMax - SD_Select_DF.dMin > 0)
+                tt5.Left = (i - SD_Select_DF.dMin) * (Slider_Clock_GPU.Width - p5.Width + 1) / (SD_Select_DF.dMax - SD_Select_DF.dMin);
+            else
+                tt5.Left = 0;
             p5.Margin = tt5;
 
             // The shader thumb is positioned only while its grid is visible. Otherwise it keeps

@@ -271,9 +271,12 @@ namespace itracker2
 
             // Maps the value linearly onto the track. All thumbs use the GPU slider's width, so
             // every track must be that wide. For example, with dMin 100, dMax 600, a 300-wide
-            // track and a 20-wide thumb, a value of 350 gives 250 * 281 / 500 = 140.5. dMax must
-            // be greater than dMin, or the division gives infinity or NaN.
-            st.Left = ((nNum - SD_Select_DF.dMin) * (Slider_Clock_GPU.Width - scrollBar.Width + 1)) / (SD_Select_DF.dMax - SD_Select_DF.dMin);
+            // track and a 20-wide thumb, a value of 350 gives 250 * 281 / 500 = 140.5. A range
+            // with dMax equal to dMin puts the thumb at the start.
+            if (SD_Select_DF.dMax - SD_Select_DF.dMin > 0)
+                st.Left = ((nNum - SD_Select_DF.dMin) * (Slider_Clock_GPU.Width - scrollBar.Width + 1)) / (SD_Select_DF.dMax - SD_Select_DF.dMin);
+            else
+                st.Left = 0;
 
             scrollBar.Margin = st;
 
