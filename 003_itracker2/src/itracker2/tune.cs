@@ -363,9 +363,9 @@ namespace itracker2
 
             for (UInt32 i = 0; i < 4; i++)
             {
-                // Names go to the native library as UTF-16 bytes. A reference to the first byte is
-                // passed in place of the array.
-                byte[] byte_UserName = Encoding.Unicode.GetBytes(UserName[i]);
+                // Names go to the native library as UTF-16 bytes with a terminating zero. A
+                // reference to the first byte is passed in place of the array.
+                byte[] byte_UserName = Encoding.Unicode.GetBytes(UserName[i] + "\0");
                 fnStoreUserName(ref byte_UserName[0], i);
             }
 
