@@ -4,10 +4,9 @@
  * hardware.
  *
  * It exports exactly the functions that the program's P/Invoke declarations name
- * (003_itracker2/src/itracker2/tune.driver.cs and 003_itracker2/src/itracker/Window1.driver.cs),
- * with their parameters: the structs of struct.cs and Entity.cs as they marshal (4-byte uint
- * fields, a C# bool as a 4-byte BOOL, ByValArray fields inline), device numbers as unsigned
- * short or unsigned int as declared there.
+ * (itracker2/tune.driver.cs and itracker/Window1.driver.cs), with their parameters: the structs
+ * of struct.cs and Entity.cs as they marshal (4-byte uint fields, a C# bool as a 4-byte BOOL,
+ * ByValArray fields inline), device numbers as unsigned short or unsigned int as declared there.
  *
  * It acts as one card with one fan that stays in 2D. Its support flags name the readings it
  * gives. What the program stores (profiles, user-defined clocks and fans, settings, monitor
