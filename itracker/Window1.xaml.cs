@@ -511,26 +511,26 @@ namespace itracker
             lSelected = (long)stConfigSetting.g_ProfileMode;
             // Profile modes are single bits: 1, 2, 4 and 8 are the preset modes, and 0x10, 0x20
             // and 0x40 pick user slots 0 to 2. Any other value falls back to 1 (Optimized).
-            if (lSelected == 1)
+            if (lSelected == DataDefine.OPTIMIZED_MODE)
                 mode_now = mode_optimized;
-            else if (lSelected == 2)
+            else if (lSelected == DataDefine.GAMING_MODE)
                 mode_now = mode_gamer;
-            else if (lSelected == 4)
+            else if (lSelected == DataDefine.DEFAULTED_MODE)
                 mode_now = mode_standard;
-            else if (lSelected == 8)
+            else if (lSelected == DataDefine.POWERSAVING_MODE)
                 mode_now = mode_power;
-            else if (lSelected == 0x10)
+            else if (lSelected == DataDefine.USERDEFINED1_MODE)
             {
                 itmpSelect_UserDefine = iSelect_UserDefined = 0;
                 mode_now = mode_Setting;
             }
-            else if (lSelected == 0x20)
+            else if (lSelected == DataDefine.USERDEFINED2_MODE)
             {
                 iSelect_UserDefined = 1;
                 itmpSelect_UserDefine = 1;
                 mode_now = mode_Setting;
             }
-            else if (lSelected == 0x40)
+            else if (lSelected == DataDefine.USERDEFINED3_MODE)
             {
                 iSelect_UserDefined = 2;
                 itmpSelect_UserDefine = 2;
@@ -538,7 +538,7 @@ namespace itracker
             }
             else
             {
-                lSelected = 1;
+                lSelected = DataDefine.OPTIMIZED_MODE;
                 mode_now = mode_optimized;
             }
             // set profile button logic

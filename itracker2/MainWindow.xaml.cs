@@ -530,30 +530,30 @@ namespace itracker2
              // Profile modes are single bits. 1, 2, 4 and 8 are the preset buttons, and 16, 32, 64
              // and 128 are user profiles 1 to 4, stored as user index 0 to 3. Any other value
              // resets to mode 0 on the first preset button.
-             if (lSelected == 1)
+             if (lSelected == DataDefine.OPTIMIZED_MODE)
                  bt_Mode = m_o1;
-             else if (lSelected == 2)
+             else if (lSelected == DataDefine.GAMING_MODE)
                  bt_Mode = m_g1;
-             else if (lSelected == 4)
+             else if (lSelected == DataDefine.DEFAULTED_MODE)
                  bt_Mode = m_a1;
-             else if (lSelected == 8)
+             else if (lSelected == DataDefine.POWERSAVING_MODE)
                  bt_Mode = m_p1;
-             else if (lSelected == 16)
+             else if (lSelected == DataDefine.USERDEFINED1_MODE)
              {
                  itmpSelect_UserDefine = (int)(iSelect_UserDefined = 0);
                  bt_Mode = m_c1;
              }
-             else if (lSelected == 32)
+             else if (lSelected == DataDefine.USERDEFINED2_MODE)
              {
                  itmpSelect_UserDefine = (int)(iSelect_UserDefined = 1);
                  bt_Mode = m_c2;
              }
-             else if (lSelected == 64)
+             else if (lSelected == DataDefine.USERDEFINED3_MODE)
              {
                  itmpSelect_UserDefine = (int)(iSelect_UserDefined = 2);
                  bt_Mode = m_c3;
              }
-             else if (lSelected == 128)
+             else if (lSelected == DataDefine.USERDEFINED4_MODE)
              {
                  itmpSelect_UserDefine = (int)(iSelect_UserDefined = 3);
                  bt_Mode = m_c4;

@@ -498,7 +498,7 @@ namespace itracker2
 
                 // Apply marks the user-defined profile with this value. It is passed to
                 // VGA_SetProfile_2 and tested at the end of this method to re-enable Save As.
-                lSelected = 0xF000;
+                lSelected = DataDefine.TEMP_MODE;
 
 
                 // Commits all three clock slots, including slot 1, which this window does not
@@ -679,7 +679,7 @@ namespace itracker2
 
             // This also runs after Cancel. Save As comes back on if an earlier Apply left
             // lSelected at 0xF000, even though Cancel just turned it off.
-            if (lSelected == 0xF000)
+            if (lSelected == DataDefine.TEMP_MODE)
             {
                 bt_TunePage_SaveAs.IsEnabled = true;
                 bt_TunePage_SaveAs.Opacity = 1.0;

@@ -96,7 +96,7 @@ namespace itracker2
             // 0xF000 matches none of the profile values compared in ProcessHotkey. After custom
             // timings are applied, any profile hotkey therefore re-applies its profile instead of
             // being skipped.
-            lSelected = 0xF000;
+            lSelected = DataDefine.TEMP_MODE;
 
             // Save As is enabled here only when both page buttons are disabled.
             if (bt_TunePage_Apply.IsEnabled == false && bt_TunePage_SaveAs.IsEnabled == false)
@@ -362,8 +362,8 @@ namespace itracker2
                 case 0:
                     // The hotkey id is the slot index from iTrakcerRegisterHotKey. A press is
                     // ignored when that profile's selection value is already current. The values
-                    // are not in id order: id 2 checks 8 and id 3 checks 4.
-                    if (s_Tune.lSelected != 0x1)
+                    // are not in id order: id 2 checks power saving and id 3 the default profile.
+                    if (s_Tune.lSelected != DataDefine.OPTIMIZED_MODE)
                     {
                         s_Tune.OnSelectProfileMode(s_Tune.m_o1, null);
                         // The sleep runs on the thread that handles the message, so further hotkey
@@ -373,49 +373,49 @@ namespace itracker2
 
                     break;
                 case 1:
-                    if (s_Tune.lSelected != 2)
+                    if (s_Tune.lSelected != DataDefine.GAMING_MODE)
                     {
                         s_Tune.OnSelectProfileMode(s_Tune.m_g1, null);
                         Thread.Sleep(300);
                     }
                     break;
                 case 2:
-                    if (s_Tune.lSelected != 8)
+                    if (s_Tune.lSelected != DataDefine.POWERSAVING_MODE)
                     {
                         s_Tune.OnSelectProfileMode(s_Tune.m_p1, null);
                         Thread.Sleep(300);
                     }
                     break;
                 case 3:
-                    if (s_Tune.lSelected != 0x4)
+                    if (s_Tune.lSelected != DataDefine.DEFAULTED_MODE)
                     {
                         s_Tune.OnSelectProfileMode(s_Tune.m_a1, null);
                         Thread.Sleep(300);
                     }
                     break;
                 case 4:
-                    if (s_Tune.lSelected != 0x10)
+                    if (s_Tune.lSelected != DataDefine.USERDEFINED1_MODE)
                     {
                         s_Tune.OnSelectProfileMode(s_Tune.m_c1, null);
                         Thread.Sleep(300);
                     }
                     break;
                 case 5:
-                    if (s_Tune.lSelected != 0x20)
+                    if (s_Tune.lSelected != DataDefine.USERDEFINED2_MODE)
                     {
                         s_Tune.OnSelectProfileMode(s_Tune.m_c2, null);
                         Thread.Sleep(300);
                     }
                     break;
                 case 6:
-                    if (s_Tune.lSelected != 0x40)
+                    if (s_Tune.lSelected != DataDefine.USERDEFINED3_MODE)
                     {
                         s_Tune.OnSelectProfileMode(s_Tune.m_c3, null);
                         Thread.Sleep(300);
                     }
                     break;
                 case 7:
-                    if (s_Tune.lSelected != 0x80)
+                    if (s_Tune.lSelected != DataDefine.USERDEFINED4_MODE)
                     {
 
                         s_Tune.OnSelectProfileMode(s_Tune.m_c4, null);

@@ -337,13 +337,13 @@ namespace itracker2
             UserName[2] = m_c3.Content.ToString();
             UserName[3] = m_c4.Content.ToString();
 
-            if (lSelected == 16)
+            if (lSelected == DataDefine.USERDEFINED1_MODE)
                 TUNE_TITLE.Text = m_c1.Content.ToString();
-            else if (lSelected == 32)
+            else if (lSelected == DataDefine.USERDEFINED2_MODE)
                 TUNE_TITLE.Text = m_c2.Content.ToString();
-            else if (lSelected == 64)
+            else if (lSelected == DataDefine.USERDEFINED3_MODE)
                 TUNE_TITLE.Text = m_c3.Content.ToString();
-            else if (lSelected == 128)
+            else if (lSelected == DataDefine.USERDEFINED4_MODE)
                 TUNE_TITLE.Text = m_c4.Content.ToString();
 
             // The index is the slot passed to fnStoreHotKey. The order is Optimized, Gaming,
