@@ -945,7 +945,7 @@ namespace itracker
 
             if (gridSender == radiobar_FanSpeed_M)
             {
-                itmpUserFanMode[uFanSel] = 2;
+                itmpUserFanMode[uFanSel] = Fan_Control_Type.MANUEL;
                 v3.Visibility = Visibility.Visible;
                 x3.Visibility = Visibility.Hidden;
 
@@ -957,7 +957,7 @@ namespace itracker
             }
             else if (gridSender == radiobar_FanSpeed_A)
             {
-                itmpUserFanMode[uFanSel] = 1;
+                itmpUserFanMode[uFanSel] = Fan_Control_Type.AUTO;
 
 
                 v3.Visibility = Visibility.Hidden;
@@ -971,7 +971,7 @@ namespace itracker
             }
             else if (gridSender == radiobar_FanSpeed_T)
             {
-                itmpUserFanMode[uFanSel] = 4;
+                itmpUserFanMode[uFanSel] = Fan_Control_Type.TEMPERATURE;
 
 
                 v3.Visibility = Visibility.Hidden;

@@ -579,15 +579,15 @@ namespace itracker
                 // with a nonzero mode.
                 if (User_Fan_Mode.User1[i] == 0)
                 {
-                    User_Fan_Mode.User1[i] = 1;
+                    User_Fan_Mode.User1[i] = (uint)Fan_Control_Type.AUTO;
                 }
                 if (User_Fan_Mode.User2[i] == 0)
                 {
-                    User_Fan_Mode.User2[i] = 1;
+                    User_Fan_Mode.User2[i] = (uint)Fan_Control_Type.AUTO;
                 }
                 if (User_Fan_Mode.User3[i] == 0)
                 {
-                    User_Fan_Mode.User3[i] = 1;
+                    User_Fan_Mode.User3[i] = (uint)Fan_Control_Type.AUTO;
                 }
 
             }

@@ -77,7 +77,7 @@ namespace itracker
                         tmp_UserClock[i].uMValtage = VgaProfileSetting[ushVGASettingID].Optimized_Setting[i * ushManualOCValue + 4];
                         // Built-in presets force every fan into mode 1 in the working copy.
                         for (u = 0; u < uFan; u++)
-                            itmpUserFanMode[u] = 1;
+                            itmpUserFanMode[u] = Fan_Control_Type.AUTO;
                         break;
 
                     case 2:
@@ -90,7 +90,7 @@ namespace itracker
                         tmp_UserClock[i].uValtage = VgaProfileSetting[ushVGASettingID].Gaming_Setting[i * ushManualOCValue + 3];
                         tmp_UserClock[i].uMValtage = VgaProfileSetting[ushVGASettingID].Gaming_Setting[i * ushManualOCValue + 4];
                         for (u = 0; u < uFan; u++)
-                            itmpUserFanMode[u] = 1;
+                            itmpUserFanMode[u] = Fan_Control_Type.AUTO;
                         break;
 
                     case 4:
@@ -103,7 +103,7 @@ namespace itracker
                         tmp_UserClock[i].uValtage = VgaProfileSetting[ushVGASettingID].Defaulted_Setting[i * ushManualOCValue + 3];
                         tmp_UserClock[i].uMValtage = VgaProfileSetting[ushVGASettingID].Defaulted_Setting[i * ushManualOCValue + 4];
                         for (u = 0; u < uFan; u++)
-                            itmpUserFanMode[u] = 1;
+                            itmpUserFanMode[u] = Fan_Control_Type.AUTO;
                         break;
 
                     case 8:
@@ -116,7 +116,7 @@ namespace itracker
                         tmp_UserClock[i].uValtage = VgaProfileSetting[ushVGASettingID].PowerSaving_Setting[i * ushManualOCValue + 3];
                         tmp_UserClock[i].uMValtage = VgaProfileSetting[ushVGASettingID].PowerSaving_Setting[i * ushManualOCValue + 4];
                         for (u = 0; u < uFan; u++)
-                            itmpUserFanMode[u] = 1;
+                            itmpUserFanMode[u] = Fan_Control_Type.AUTO;
                         break;
                 }
             }
@@ -464,7 +464,7 @@ namespace itracker
                 // The four temperatures must not decrease from T0 to T3, and neither must the four
                 // speeds. Equal neighbours pass. The first fan that fails aborts the whole save,
                 // so nothing is written for any fan or chip.
-                if (itmpUserFanMode[i] == 4)//strictly---inside control fan formula
+                if (itmpUserFanMode[i] == Fan_Control_Type.TEMPERATURE)//strictly---inside control fan formula
                 {//T0<T1<T2<T3
                     if (tmpUser_Fan_T[i].T0 > tmpUser_Fan_T[i].T1 || tmpUser_Fan_T[i].T0 > tmpUser_Fan_T[i].T2 ||
                         tmpUser_Fan_T[i].T2 > tmpUser_Fan_T[i].T3 || tmpUser_Fan_T[i].T1 > tmpUser_Fan_T[i].T2 ||
@@ -596,11 +596,11 @@ namespace itracker
 
                 // Mode 2 saves only the manual value, and mode 4 saves only the curve. For other
                 // modes, the stored per-profile fan data is left unchanged.
-                if(itmpUserFanMode[i] == 2)
+                if(itmpUserFanMode[i] == Fan_Control_Type.MANUEL)
                 {
                     iUserDefinedManuel[iUserIndex, i] = itmpUserDefineManuel[i];
                 }
-                else if(itmpUserFanMode[i] == 4)
+                else if(itmpUserFanMode[i] == Fan_Control_Type.TEMPERATURE)
                 {
                     User_Fan_T[iUserIndex, i].T3 = tmpUser_Fan_T[i].T3;
                     User_Fan_T[iUserIndex, i].T2 = tmpUser_Fan_T[i].T2;

@@ -610,7 +610,7 @@ namespace itracker2
                  }
 
                  for (g_state = 0; g_state < uFanCount; g_state++)
-                     g_FanControlMode[g_state] = tmp_FanControlMode[g_state] = 1;
+                     g_FanControlMode[g_state] = tmp_FanControlMode[g_state] = (uint)Fan_Control_Type.AUTO;
 
                  if (bSupportMemoryTiming)
                      fnSetMemoryTimingArgs(ref stDefMemoryTimingValue[0], 0, 0);

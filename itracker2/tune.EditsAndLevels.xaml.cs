@@ -652,11 +652,11 @@ namespace itracker2
                 // Mode 2 is manual, 4 is temperature-based, and every other value selects auto.
                 // The selected fan's own mode decides: raising Click runs OnClickFanMode, which
                 // sets that mode on iSelectFan, so the fan panel matches the restored mode.
-                if (tmp_FanControlMode[iSelectFan] == 2)
+                if (tmp_FanControlMode[iSelectFan] == Fan_Control_Type.MANUEL)
                 {
                     Fan_Manuel_Button.RaiseEvent(new System.Windows.RoutedEventArgs(System.Windows.Controls.Primitives.ButtonBase.ClickEvent));
                 }
-                else if (tmp_FanControlMode[iSelectFan] == 4)
+                else if (tmp_FanControlMode[iSelectFan] == Fan_Control_Type.TEMPERATURE)
                 {
                     Fan_Temperature_Button.RaiseEvent(new System.Windows.RoutedEventArgs(System.Windows.Controls.Primitives.ButtonBase.ClickEvent));
                 }

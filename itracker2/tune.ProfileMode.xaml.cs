@@ -240,9 +240,9 @@ namespace itracker2
                     for (UInt32 j = 0; j < FanNums; j++)
                     {
                         if (User_Fan_Mode.User1[j] == 0)
-                            User_Fan_Mode.User1[j] = 1;    //default value
+                            User_Fan_Mode.User1[j] = (uint)Fan_Control_Type.AUTO;    //default value
                         g_FanControlMode[j] = tmp_FanControlMode[j] = User_Fan_Mode.User1[j];
-                        if (g_FanControlMode[j] == 4)//Temperature input architecture
+                        if (g_FanControlMode[j] == Fan_Control_Type.TEMPERATURE)//Temperature input architecture
                         {
                             // Row 0 of User_Fan_T belongs to user profile 1. The temperature
                             // points T0 to T3 are copied without any range check.
@@ -278,7 +278,7 @@ namespace itracker2
                             tmpUser_Fan_T[j].F0 = gUser_Fan_T[j].F0 = User_Fan_T[0, j].F0;//fan speed authority
 
                         }
-                        else if (g_FanControlMode[j] == 2)//Duty Cycle input architecture
+                        else if (g_FanControlMode[j] == Fan_Control_Type.MANUEL)//Duty Cycle input architecture
                         {
                             // Row 0 of iUserDefinedManuel holds each fan's fixed duty for user
                             // profile 1.
@@ -312,9 +312,9 @@ namespace itracker2
                     for (UInt32 j = 0; j < FanNums; j++)
                     {
                         if (User_Fan_Mode.User2[j] == 0)
-                            User_Fan_Mode.User2[j] = 1;    //default value
+                            User_Fan_Mode.User2[j] = (uint)Fan_Control_Type.AUTO;    //default value
                         g_FanControlMode[j] = tmp_FanControlMode[j] = User_Fan_Mode.User2[j];
-                        if (g_FanControlMode[j] == 4)//Temperature input architecture
+                        if (g_FanControlMode[j] == Fan_Control_Type.TEMPERATURE)//Temperature input architecture
                         {
                             // Row 1 of User_Fan_T belongs to user profile 2. The temperature
                             // points are copied without a range check.
@@ -345,7 +345,7 @@ namespace itracker2
                             tmpUser_Fan_T[j].F1 = gUser_Fan_T[j].F1 = User_Fan_T[1, j].F1;//fan speed authority
                             tmpUser_Fan_T[j].F0 = gUser_Fan_T[j].F0 = User_Fan_T[1, j].F0;//fan speed authority
                         }
-                        else if (g_FanControlMode[j] == 2)//Duty Cycle input architecture
+                        else if (g_FanControlMode[j] == Fan_Control_Type.MANUEL)//Duty Cycle input architecture
                         {
                             // Row 1 of iUserDefinedManuel holds the fixed duties for user profile
                             // 2.
@@ -375,9 +375,9 @@ namespace itracker2
                     for (UInt32 j = 0; j < FanNums; j++)
                     {
                         if (User_Fan_Mode.User3[j] == 0)
-                            User_Fan_Mode.User3[j] = 1;    //default value
+                            User_Fan_Mode.User3[j] = (uint)Fan_Control_Type.AUTO;    //default value
                         g_FanControlMode[j] = tmp_FanControlMode[j] = User_Fan_Mode.User3[j];
-                        if (g_FanControlMode[j] == 4)//Temperature input architecture
+                        if (g_FanControlMode[j] == Fan_Control_Type.TEMPERATURE)//Temperature input architecture
                         {
                             // Row 2 of User_Fan_T belongs to user profile 3. The temperature
                             // points are copied without a range check.
@@ -409,7 +409,7 @@ namespace itracker2
                             tmpUser_Fan_T[j].F1 = gUser_Fan_T[j].F1 = User_Fan_T[2, j].F1;//fan speed authority
                             tmpUser_Fan_T[j].F0 = gUser_Fan_T[j].F0 = User_Fan_T[2, j].F0;//fan speed authority
                         }
-                        else if (g_FanControlMode[j] == 2)//Duty Cycle input architecture
+                        else if (g_FanControlMode[j] == Fan_Control_Type.MANUEL)//Duty Cycle input architecture
                         {
                             // Row 2 of iUserDefinedManuel holds the fixed duties for user profile
                             // 3.
@@ -439,9 +439,9 @@ namespace itracker2
                     for (UInt32 j = 0; j < FanNums; j++)
                     {
                         if (User_Fan_Mode.User4[j] == 0)
-                            User_Fan_Mode.User4[j] = 1;    //default value
+                            User_Fan_Mode.User4[j] = (uint)Fan_Control_Type.AUTO;    //default value
                         g_FanControlMode[j] = tmp_FanControlMode[j] = User_Fan_Mode.User4[j];
-                        if (g_FanControlMode[j] == 4)//Temperature input architecture
+                        if (g_FanControlMode[j] == Fan_Control_Type.TEMPERATURE)//Temperature input architecture
                         {
                             // Row 3 of User_Fan_T belongs to user profile 4. The temperature
                             // points are copied without a range check.
@@ -472,7 +472,7 @@ namespace itracker2
                             tmpUser_Fan_T[j].F1 = gUser_Fan_T[j].F1 = User_Fan_T[3, j].F1;//fan speed authority
                             tmpUser_Fan_T[j].F0 = gUser_Fan_T[j].F0 = User_Fan_T[3, j].F0;//fan speed authority
                         }
-                        else if (g_FanControlMode[j] == 2)//Duty Cycle input architecture
+                        else if (g_FanControlMode[j] == Fan_Control_Type.MANUEL)//Duty Cycle input architecture
                         {
                             // Row 3 of iUserDefinedManuel holds the fixed duties for user profile
                             // 4.

@@ -355,15 +355,15 @@ namespace itracker2
                 // nonzero mode for every fan.
                 if (this.User_Fan_Mode.User1[i] == 0)
                 {
-                    this.User_Fan_Mode.User1[i] = 1;
+                    this.User_Fan_Mode.User1[i] = (uint)Fan_Control_Type.AUTO;
                 }
                 if (this.User_Fan_Mode.User2[i] == 0)
                 {
-                    this.User_Fan_Mode.User2[i] = 1;
+                    this.User_Fan_Mode.User2[i] = (uint)Fan_Control_Type.AUTO;
                 }
                 if (this.User_Fan_Mode.User3[i] == 0)
                 {
-                    this.User_Fan_Mode.User3[i] = 1;
+                    this.User_Fan_Mode.User3[i] = (uint)Fan_Control_Type.AUTO;
                 }
             }
             // Always returns true; no path here reports failure.
