@@ -250,7 +250,7 @@ namespace itracker
             SS_ID.Text = "0x" + sId.ToString("X4");
             ChipName.Text = ToText(DeviceID);
             // Card 0's vendor 0x1002 shows no Unifer number, except on two of its subsystem IDs.
-            if (fnGetVenderID(0) != 0x1002 || tune.fnGetSSID(0) == 848 || tune.fnGetSSID(0) == 912)
+            if (fnGetVenderID(0) != (uint)VGA_VENDER.ATI || tune.fnGetSSID(0) == 848 || tune.fnGetSSID(0) == 912)
                 UniferNum.Text = ToText(UniferNumber);
             else
                 UniferNum.Text = "N\\A";

@@ -19,6 +19,7 @@ using System.Runtime.Remoting;
 using System.Runtime.CompilerServices;
 using System.Windows.Markup;
 using System.ComponentModel.Design;
+using itracker2;
 
 namespace itracker
 {
@@ -426,7 +427,7 @@ namespace itracker
 
             // A vendor ID of 0x1002 marks an AMD card. For such a card the shader clock is never
             // read and the shader slider is left as it is.
-            if (fnGetVenderID(uVGAIndex) == 0x1002)
+            if (fnGetVenderID(uVGAIndex) == (uint)VGA_VENDER.ATI)
             {
                 bIsAMD = true;
             }

@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Security.Principal;
 using System.Security.Cryptography.X509Certificates;
+using itracker2;
 
 namespace itracker
 {
@@ -355,7 +356,7 @@ namespace itracker
 
             bool bIsAMD = false;
             // A card with vendor ID 4098 has its shader clock label left as it was.
-            if (fnGetVenderID(i) == 4098)
+            if (fnGetVenderID(i) == (uint)VGA_VENDER.ATI)
             {
                 bIsAMD = true;
             }

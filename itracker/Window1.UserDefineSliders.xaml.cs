@@ -5,6 +5,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Timers;
 using System.Net.Mime;
+using itracker2;
 namespace itracker
 {
     public partial class Window1 : Window
@@ -28,7 +29,7 @@ namespace itracker
 
             // A card whose vendor ID matches this value keeps its previous shader clock, because
             // the stored shader entry is skipped below.
-            if (fnGetVenderID(usVgaID) == 0x1002)
+            if (fnGetVenderID(usVgaID) == (uint)VGA_VENDER.ATI)
             {
                 IsAMDCard = true;
             }

@@ -20,7 +20,7 @@ namespace itracker
         {
             Button b = (Button)sender;
             bool bIsGeForceSeries = false;
-            if (fnGetVenderID(0) == 4098)
+            if (fnGetVenderID(0) == (uint)VGA_VENDER.ATI)
             {
                 bIsGeForceSeries = true;
             }
@@ -347,7 +347,7 @@ namespace itracker
             ushort ushVGASettingID = 0;
             ushort ushManualOCValue = 5;
             bool bIsGeForceSeries = false;
-            if (fnGetVenderID(0) == 4098)
+            if (fnGetVenderID(0) == (uint)VGA_VENDER.ATI)
             {
                 bIsGeForceSeries = true;
             }
@@ -494,7 +494,7 @@ namespace itracker
             tm = new VGAClock_Mode();
             string TmpSelected_Mode_Name = "";
             bool bIsGeForceSeries = false;
-            if (fnGetVenderID(0) == 4098)
+            if (fnGetVenderID(0) == (uint)VGA_VENDER.ATI)
             {
                 bIsGeForceSeries = true;
             }

@@ -485,7 +485,7 @@ namespace itracker
 
             // For vendor ID 0x1002 there is no separate shader clock, so its last value is set to
             // 0 and its controls are hidden.
-            if (fnGetVenderID(0) == 0x1002)
+            if (fnGetVenderID(0) == (uint)VGA_VENDER.ATI)
             {
                 VGA_LastTimeData.stClock.nShader = 0;
                 Information_Value_Clock_Shader_Set.Visibility = Visibility.Collapsed;

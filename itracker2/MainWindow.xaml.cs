@@ -441,7 +441,7 @@ namespace itracker2
             m_notifyIcon.Icon = new System.Drawing.Icon("itracker2.ico");
             m_notifyIcon.Click += new EventHandler(m_notifyIcon_Click);
 
-            if (fnGetVenderID(0) == 4098 && VgaProfileSetting[0].Optimized_Setting[2] == 0)
+            if (fnGetVenderID(0) == (uint)VGA_VENDER.ATI && VgaProfileSetting[0].Optimized_Setting[2] == 0)
             {
                 // Every field was seeded just above. This override must come after the seeding, or
                 // the shader value would be replaced.
@@ -466,7 +466,7 @@ namespace itracker2
                 Grid_Voltage_GPU_3D.Margin = Grid_Clock_Shader_3D.Margin;
                 Grid_Clock_Shader_3D.Visibility = System.Windows.Visibility.Hidden;
             }
-            else if (fnGetVenderID(0) == 4098)
+            else if (fnGetVenderID(0) == (uint)VGA_VENDER.ATI)
             {
                 string u_str = this.FindResource("VOLTAGE") as string;
                 TB_ShaderClock_Title.Text = ("VDDCI " + u_str);

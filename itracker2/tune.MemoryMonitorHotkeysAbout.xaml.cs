@@ -675,7 +675,7 @@ namespace itracker2
 
             // Only card 0's vendor is checked. Vendor 0x1002 is treated as an ATI card, and this
             // decides the Unifer number and the multi-card label further down.
-            if (fnGetVenderID(0) == 0x1002)
+            if (fnGetVenderID(0) == (uint)VGA_VENDER.ATI)
             {
                 bIsATICard = true;
             }
@@ -856,7 +856,7 @@ namespace itracker2
                 MultiCard_Tag.Visibility = Visibility.Visible;
 
                 // The multi-card label follows card 0's vendor, like the ATI check above.
-                if (fnGetVenderID(0) == 0x1002)
+                if (fnGetVenderID(0) == (uint)VGA_VENDER.ATI)
                     tbMultiCard.Text = "CrossFire";
                 else
                     tbMultiCard.Text = "SLI";
