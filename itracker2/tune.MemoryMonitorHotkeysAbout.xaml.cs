@@ -262,17 +262,16 @@ namespace itracker2
 
             fnGetLogPath(ref a[0]);
 
-            for (j = 0; j < 512;j++)
+            for (j = 0; j < 512;j += 2)
             {
-                // The end is marked by two adjacent zero bytes, because a single zero is only the
-                // high byte of an ASCII character.
+                // The end is marked by a zero UTF-16 code unit, two zero bytes at an even offset,
+                // because a single zero is only the high byte of an ASCII character.
                 if (a[j] == 0 && a[j + 1] == 0)
                     break;
             }
 
-            // The buffer holds UTF-16LE text, so the length is rounded up to an even byte count.
-            // For "C:" (43 00 3A 00 00 00) the pair test stops at j = 3, where the zero high byte
-            // of ':' meets the terminator. Rounding gives 4 bytes, which is two characters.
+            // The buffer holds UTF-16LE text, so the length is an even byte count. For "C:"
+            // (43 00 3A 00 00 00) the test stops at j = 4, which is two characters.
             if (j % 2 != 0)
                 j += 1;
 
