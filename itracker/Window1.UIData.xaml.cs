@@ -192,7 +192,7 @@ namespace itracker
         /// </summary>
         bool OnLoadUIData(UInt32 iCard)
         {
-            String ttt;
+            String tmp_str;
             double range;
             if (iCard >= uChipsNum)
             {
@@ -511,21 +511,21 @@ namespace itracker
 
             Warning_Voltage_SliderThumb.Content = g_Warn_Voltage_range.ToString() + "%";
             range = 12.0 * g_Warn_Voltage_range / 100.0;
-            ttt = range.ToString("0.00");
-            Range_PCIE.Text = ttt + "V";
+            tmp_str = range.ToString("0.00");
+            Range_PCIE.Text = tmp_str + "V";
             // The warning margin is a percentage of the nominal rail. For example, 10% of 3.3
             // gives 0.33 V.
             range = 3.3 * g_Warn_Voltage_range / 100.0;
-            ttt = range.ToString("0.00");
-            Range_VCC.Text = ttt + "V";
+            tmp_str = range.ToString("0.00");
+            Range_VCC.Text = tmp_str + "V";
             // Defaulted_Setting entries 8 and 9 are divided by 1000 before the percentage is
             // applied. For example, 1100 at 10% gives 0.11 V.
             range = (float)VgaProfileSetting[iCard].Defaulted_Setting[8] / 1000f * g_Warn_Voltage_range / 100f;
-            ttt = range.ToString("0.00");
-            Rnage_Vcore.Text = ttt + "V";
+            tmp_str = range.ToString("0.00");
+            Rnage_Vcore.Text = tmp_str + "V";
             range = (float)VgaProfileSetting[iCard].Defaulted_Setting[9] / 1000f * g_Warn_Voltage_range / 100f;
-            ttt = range.ToString("0.00");
-            Range_FBVDDQ.Text = ttt + "V";
+            tmp_str = range.ToString("0.00");
+            Range_FBVDDQ.Text = tmp_str + "V";
 
 
 

@@ -252,21 +252,21 @@ namespace itracker2
 
         public bool fnGetVGAMonitorData()
         {
-            byte[] a = new byte[512];
+            byte[] byte_LogPath = new byte[512];
             int j=0;
 
             for (int i = 0; i < 512; i++)
             {
-                a[i] = 0;
+                byte_LogPath[i] = 0;
             }
 
-            fnGetLogPath(ref a[0]);
+            fnGetLogPath(ref byte_LogPath[0]);
 
             for (j = 0; j < 512;j += 2)
             {
                 // The end is marked by a zero UTF-16 code unit, two zero bytes at an even offset,
                 // because a single zero is only the high byte of an ASCII character.
-                if (a[j] == 0 && a[j + 1] == 0)
+                if (byte_LogPath[j] == 0 && byte_LogPath[j + 1] == 0)
                     break;
             }
 
@@ -276,7 +276,7 @@ namespace itracker2
                 j += 1;
 
             // Decoded as UTF-16, the same encoding fnStoneVGAMonitorData writes back.
-            sLogPath = Encoding.Unicode.GetString(a, 0, j);
+            sLogPath = Encoding.Unicode.GetString(byte_LogPath, 0, j);
             return VGA_GetMonitorSetting(ref stVgaMonitorData);
 
         }
@@ -284,8 +284,8 @@ namespace itracker2
         public bool fnStoneVGAMonitorData()
         {
             // Written back as UTF-16, the same encoding fnGetVGAMonitorData reads.
-            byte[] a = Encoding.Unicode.GetBytes(sLogPath + "\0");
-            fnStoreLogPath(ref a[0]);
+            byte[] byte_LogPath = Encoding.Unicode.GetBytes(sLogPath + "\0");
+            fnStoreLogPath(ref byte_LogPath[0]);
             return VGA_StoreMonitorSetting(stVgaMonitorData);
         }
 
