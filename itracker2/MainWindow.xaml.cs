@@ -637,7 +637,7 @@ namespace itracker2
                  }
              }
              string modelName = Encoding.UTF8.GetString(DevName, 0, dev_size);
-             CardName_Tune.Content = CardName_Tune.Content = CardName_Setting.Content = modelName;
+             CardName_Tune.Content = CardName_Setting.Content = modelName;
              fnTimerStart();
              SetUIThumbData();
 

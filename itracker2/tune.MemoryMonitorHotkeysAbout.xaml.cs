@@ -53,42 +53,42 @@ namespace itracker2
 
             // A Visibility value of 0 is Visibility.Visible. Only the mode whose indicator is
             // showing has its five highlight grids hidden.
-            if ((uint)Grid_MODE_Optimaztion.Visibility == 0)
+            if (Grid_MODE_Optimaztion.Visibility == Visibility.Visible)
             {
                 Grid_MODE_Optimaztion.Visibility = Grid_MODE_Optimaztion1.Visibility = Grid_MODE_Optimaztion2.Visibility = Grid_MODE_Optimaztion3.Visibility = Grid_MODE_Optimaztion4.Visibility = Visibility.Hidden;
             }
 
-            if ((uint)Grid_MODE_Gamer.Visibility == 0)
+            if (Grid_MODE_Gamer.Visibility == Visibility.Visible)
             {
                 Grid_MODE_Gamer.Visibility = Grid_MODE_Gamer1.Visibility = Grid_MODE_Gamer2.Visibility = Grid_MODE_Gamer3.Visibility = Grid_MODE_Gamer4.Visibility = Visibility.Hidden;
             }
 
-            if ((uint)Grid_MODE_PowerSaving.Visibility == 0)
+            if (Grid_MODE_PowerSaving.Visibility == Visibility.Visible)
             {
                 Grid_MODE_PowerSaving.Visibility = Grid_MODE_PowerSaving1.Visibility = Grid_MODE_PowerSaving2.Visibility = Grid_MODE_PowerSaving3.Visibility = Grid_MODE_PowerSaving4.Visibility = Visibility.Hidden;
             }
 
-            if ((uint)Grid_MODE_Default.Visibility == 0)
+            if (Grid_MODE_Default.Visibility == Visibility.Visible)
             {
                 Grid_MODE_Default.Visibility = Grid_MODE_Default1.Visibility = Grid_MODE_Default2.Visibility = Grid_MODE_Default3.Visibility = Grid_MODE_Default4.Visibility = Visibility.Hidden;
             }
 
-            if ((uint)Grid_MODE_UserDefine1.Visibility == 0)
+            if (Grid_MODE_UserDefine1.Visibility == Visibility.Visible)
             {
                 Grid_MODE_UserDefine1.Visibility = Grid_MODE_UserDefine5.Visibility = Grid_MODE_UserDefine9.Visibility = Grid_MODE_UserDefine13.Visibility = Grid_MODE_UserDefine17.Visibility = Visibility.Hidden;
             }
 
-            if ((uint)Grid_MODE_UserDefine2.Visibility == 0)
+            if (Grid_MODE_UserDefine2.Visibility == Visibility.Visible)
             {
                 Grid_MODE_UserDefine2.Visibility = Grid_MODE_UserDefine6.Visibility = Grid_MODE_UserDefine10.Visibility = Grid_MODE_UserDefine14.Visibility = Grid_MODE_UserDefine18.Visibility = Visibility.Hidden;
             }
 
-            if ((uint)Grid_MODE_UserDefine3.Visibility == 0)
+            if (Grid_MODE_UserDefine3.Visibility == Visibility.Visible)
             {
                 Grid_MODE_UserDefine3.Visibility = Grid_MODE_UserDefine7.Visibility = Grid_MODE_UserDefine11.Visibility = Grid_MODE_UserDefine15.Visibility = Grid_MODE_UserDefine19.Visibility = Visibility.Hidden;
             }
 
-            if ((uint)Grid_MODE_UserDefine4.Visibility == 0)
+            if (Grid_MODE_UserDefine4.Visibility == Visibility.Visible)
             {
                 Grid_MODE_UserDefine4.Visibility = Grid_MODE_UserDefine8.Visibility = Grid_MODE_UserDefine12.Visibility = Grid_MODE_UserDefine16.Visibility = Grid_MODE_UserDefine20.Visibility = Visibility.Hidden;
             }
@@ -313,7 +313,7 @@ namespace itracker2
             // icon as the way back.
             Hide();
             //In OSD Page or Not
-            if ((uint)MonitorWindow.Visibility == 0)
+            if (MonitorWindow.Visibility == Visibility.Visible)
             {
                 // Remembers whether the monitor window was showing, so the tray click reopens it
                 // only in that case.
@@ -877,7 +877,7 @@ namespace itracker2
             Button temp;
             temp = (Button)sender;
 
-            if ((uint)About_CardName_Selection.Visibility != 0)
+            if (About_CardName_Selection.Visibility != Visibility.Visible)
             {
                 // The list is 18 pixels high per listed card. The current card is left out, so 3
                 // cards give 36.
