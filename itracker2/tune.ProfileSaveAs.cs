@@ -27,7 +27,6 @@ namespace itracker2
 
             UInt16 VGAFunctionNum = (UInt16)fnGetFanNum(ucChipSelect);
             int iPageSelect = 0;
-            VGAFunctionNum = (UInt16)fnGetFanNum(ucChipSelect);
             VGAClock_Mode Tempargs;
             Tempargs = new VGAClock_Mode();
 
