@@ -242,20 +242,15 @@ namespace itracker2
                     }
 
                     name_size = 0;
-                    // Names are UTF-16 and end at the first pair of zero bytes. For "AB" stored as
+                    // Names are UTF-16 and end at the first zero code unit. For "AB" stored as
                     // 41 00 42 00 00 00, the loop checks whole code units and stops at index 4,
-                    // which decodes to "AB". Without the rounding, an odd length would split the last
-                    // code unit.
+                    // which decodes to "AB".
                     for (; name_size < 64; name_size += 2)
                     {
                         if (bUserDefName[name_size] == 0 && bUserDefName[name_size + 1] == 0)
                         {
                             break;
                         }
-                    }
-                    if (name_size % 2 != 0)
-                    {
-                        name_size += 1;
                     }
                     UserName[i] = Encoding.Unicode.GetString(bUserDefName, 0, name_size);
                 }

@@ -272,8 +272,6 @@ namespace itracker2
 
             // The buffer holds UTF-16LE text, so the length is an even byte count. For "C:"
             // (43 00 3A 00 00 00) the test stops at j = 4, which is two characters.
-            if (j % 2 != 0)
-                j += 1;
 
             // Decoded as UTF-16, the same encoding fnStoneVGAMonitorData writes back.
             sLogPath = Encoding.Unicode.GetString(byte_LogPath, 0, j);
