@@ -36,7 +36,7 @@ namespace itracker2
 
             // Only device 0 is checked, and the result decides for every chip whether shader
             // clocks are sent below.
-            if (fnGetVenderID(0) == (int)VGA_VENDER.ATI)
+            if (fnGetVenderID(0) == (uint)VGA_VENDER.ATI)
             {       
                 if (fnIsSupportVDDCI(0) == false)
                     bUnWDDI = true;
