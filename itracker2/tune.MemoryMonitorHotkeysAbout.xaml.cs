@@ -51,8 +51,7 @@ namespace itracker2
             fnSetMemoryTimingArgs(ref stg_MemoryTimingValue[0], 0, j);
 
 
-            // A Visibility value of 0 is Visibility.Visible. Only the mode whose indicator is
-            // showing has its five highlight grids hidden.
+            // Only the mode whose indicator is showing has its five highlight grids hidden.
             if (Grid_MODE_Optimaztion.Visibility == Visibility.Visible)
             {
                 Grid_MODE_Optimaztion.Visibility = Grid_MODE_Optimaztion1.Visibility = Grid_MODE_Optimaztion2.Visibility = Grid_MODE_Optimaztion3.Visibility = Grid_MODE_Optimaztion4.Visibility = Visibility.Hidden;
@@ -270,10 +269,8 @@ namespace itracker2
                     break;
             }
 
-            // The buffer holds UTF-16LE text, so the length is an even byte count. For "C:"
+            // Decoded as UTF-16, the same encoding fnStoneVGAMonitorData writes back. For "C:"
             // (43 00 3A 00 00 00) the test stops at j = 4, which is two characters.
-
-            // Decoded as UTF-16, the same encoding fnStoneVGAMonitorData writes back.
             sLogPath = Encoding.Unicode.GetString(byte_LogPath, 0, j);
             return VGA_GetMonitorSetting(ref stVgaMonitorData);
 
