@@ -1291,7 +1291,8 @@ namespace itracker2
                     if (bReLoadConfig)
                     {
                         // With saved data whose count differs, the order is rebuilt as 1, 2, 3 and
-                        // so on. For example, a total of 4 gives 1, 2, 3, 4.
+                        // so on, and every entry's colour and warning are cleared. For example, a
+                        // total of 4 gives 1, 2, 3, 4.
                         for (i = 0; i < utitleSupportItem; i++)
                         {
                             if (i == 0)
@@ -1302,10 +1303,10 @@ namespace itracker2
                             {
                                 Tune_Window.stVgaMonitorData.uOrder[i] = Tune_Window.stVgaMonitorData.uOrder[i - 1] + 1;
                             }
+                            Tune_Window.stVgaMonitorData.uColor[i] = 0;
+                            Tune_Window.stVgaMonitorData.uWarning[i] = 0;
+                            Tune_Window.stVgaMonitorData.uWarningEnable[i] = 0;
                         }
-                        Tune_Window.stVgaMonitorData.uColor[i] = 0;
-                        Tune_Window.stVgaMonitorData.uWarning[i] = 0;
-                        Tune_Window.stVgaMonitorData.uWarningEnable[i] = 0;
                     }
                 }
 
