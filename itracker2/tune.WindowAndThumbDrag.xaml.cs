@@ -1,9 +1,9 @@
 namespace itracker2 {
 	public partial class tune : System.Windows.Window {
 		private void ThreadProdc_SettingProfile() {
-			// Keeps the wait indicator up for 1.3 seconds before hiding it.
+			// Keeps the wait indicator up for 1.3 seconds before hiding it on the window's own thread.
 			System.Threading.Thread.Sleep(1300);
-			s_Tune.ProfileSetting_wait.Visibility = System.Windows.Visibility.Collapsed;
+			s_Tune.Dispatcher.Invoke(new System.Action(() => s_Tune.ProfileSetting_wait.Visibility = System.Windows.Visibility.Collapsed));
 		}
 		/// <summary>
 		/// Enter ends the edit in a text box: focus moves on, so the box's LostFocus handler takes
